@@ -688,6 +688,14 @@ namespace demo_form
             }
         }
 
+        //AUTOTRACK SELECTED OBJECT NOW
+        private void button12_Click(object sender, EventArgs e)
+        {
+            timer2.Interval = (int)(1000 * Convert.ToDouble(textBox57.Text.Trim()));
+            timer2.Enabled = true;
+            print_message("Autotracking enabled");
+        }
+
         private void button35_Click(object sender, EventArgs e)
         {
             //READ PIC PULSES
@@ -859,6 +867,89 @@ namespace demo_form
                 }
             }//ELSE EME_FUN NEW METHOD
         }//END READ_PIC_PULSES
+
+        //--------------------SEND A QUERY TO THE PIC AND READ ITS ONE-LINE REPLY-----------------
+        private string readuart(int pulses, string command)
+        {
+            // A pending line, such as "oe" after a move, is read before the reply to this query.
+            string data7 = "";
+            try
+            {
+                port.DiscardOutBuffer();
+                port.Write(command + "\r\n");
+                data7 = port.ReadLine().Trim();
+            }
+            catch (Exception)
+            {
+                print_message("readuart: no reply to " + command);
+            }
+            return data7;
+        }
+
+        //--------------------WRITE A COMMAND TO THE CONTROLLER PORT--------------------------------
+        private void SendData(string type, string text)
+        {
+            // Text mode: the string goes out as it is, with no line ending added, so the SPID
+            // frames keep their 13 bytes.
+            port.Write(text);
+        }
+
+        //--------------------OPEN THE CONTROLLER PORT----------------------------------------------
+        private void open_port_connect_PIC()
+        {
+            try
+            {
+                if (port.IsOpen)
+                {
+                    print_message("Controller port already open");
+                }
+                else
+                {
+                    port.PortName = comboBox3.Text.Trim();
+                    // SPID and Rot2Prog rotators talk at 600 baud, the EME_FUN controllers at 9600,
+                    // both 8N1.
+                    if (CONTROLLER == "SPID_BIG_RAS")
+                    {
+                        port.BaudRate = 600;
+                    }
+                    else
+                    {
+                        port.BaudRate = 9600;
+                    }
+                    port.DataBits = 8;
+                    port.Parity = Parity.None;
+                    port.StopBits = StopBits.One;
+                    port.Handshake = Handshake.None;
+                    port.ReadTimeout = 1000;
+                    port.WriteTimeout = 1000;
+                    port.Open();
+                    print_message(CONTROLLER + " connected on " + port.PortName);
+                }
+            }
+            catch (Exception log)
+            {
+                print_message("Cannot open controller port " + comboBox3.Text + " : " + log.Message);
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (CONTROLLER == "HAMLIB")
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start("rotator.bat");
+                }
+                catch
+                {
+                    print_message("Cannot run rotator.bat");
+                }
+            }
+            else
+            {
+                open_port_connect_PIC();
+            }
+        }
         //--------------------READ PIC PULSES IN A LOOP UNTIL MOTION stops-----------------------
         private void read_pulses_in_motion()
         {
@@ -1066,6 +1157,25 @@ namespace demo_form
             }
         }
 
+        //STOP
+        private void STOP_Click(object sender, EventArgs e)
+        {
+            timer2.Enabled = false;
+            timer3.Enabled = false;
+            if ((CONTROLLER == "EME_FUN") || (CONTROLLER == "EME_FUN_PWM"))
+            {
+                // RTS high stops the motors until button32 releases it; the red panel latches
+                // the gotos.
+                port.RtsEnable = true;
+                groupBox2.BackColor = Color.Red;
+            }
+            if (CONTROLLER == "SPID_BIG_RAS")
+            {
+                stopSPID();
+            }
+            print_message("STOP");
+        }
+
         //---readPIC
         private void timer3_Tick(object sender, EventArgs e)
         {
@@ -1183,12 +1293,12 @@ namespace demo_form
                 groupBox1.Enabled = true;
                 groupBox2.Enabled = true;
                 groupBox7.Enabled = true;
-                //abort satxyz thread
+                //abort the sky sweep thread
                 try
                 {
                     // Abort throws on a thread that was never started or is null; the exception is
                     // ignored so that leaving setup always finishes.
-                    thread.Abort();
+                    a.Abort();
                 }
                 catch
                 { }

@@ -475,6 +475,16 @@ namespace demo_form
             satname = listBox1.SelectedItem.ToString();
         }
 
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Clearing the list on a new element file leaves no selection for a moment.
+            if (listBox1.SelectedIndex >= 0)
+            {
+                satname = listBox1.SelectedItem.ToString();
+                current_sat.Text = satname;
+            }
+        }
+
         private void button10_Click_2(object sender, EventArgs e)
         {
             double parsed;
@@ -756,6 +766,54 @@ namespace demo_form
             }
         }
 
+        private void open_CAT_connect()
+        {
+            // The Yaesu CAT port uses two stop bits.
+            open_transceiver_port(System.IO.Ports.StopBits.Two);
+        }
+
+        private void open_TS2000_connect()
+        {
+            open_transceiver_port(System.IO.Ports.StopBits.One);
+        }
+
+        private void open_transceiver_port(System.IO.Ports.StopBits stopBits)
+        {
+            try
+            {
+                if (portTransceiver.IsOpen)
+                {
+                    print_message("Transceiver port already open");
+                }
+                else
+                {
+                    portTransceiver.PortName = comboBox5.Text.Trim();
+                    portTransceiver.BaudRate = Convert.ToInt32(comboBox6.Text.Trim());
+                    portTransceiver.DataBits = 8;
+                    portTransceiver.Parity = System.IO.Ports.Parity.None;
+                    portTransceiver.StopBits = stopBits;
+                    portTransceiver.Handshake = System.IO.Ports.Handshake.None;
+                    portTransceiver.ReadTimeout = 500;
+                    portTransceiver.WriteTimeout = 500;
+                    WaitAfterWrite = Convert.ToInt32(textBox26.Text.Trim());
+                    WaitAfterRead = Convert.ToInt32(textBox59.Text.Trim());
+                    portTransceiver.Open();
+                    print_message(TRANSCEIVER + " connected on " + portTransceiver.PortName);
+                    button48.Enabled = true;
+                    button50.Enabled = true;
+                    button53.Enabled = true;
+                    button54.Enabled = true;
+                    button55.Enabled = true;
+                    button56.Enabled = true;
+                    button59.Enabled = true;
+                }
+            }
+            catch (Exception exception)
+            {
+                print_message("Cannot open transceiver port " + comboBox5.Text + " : " + exception.Message);
+            }
+        }
+
         private void button27_Click_1(object sender, EventArgs e)
         {
             try
@@ -903,6 +961,19 @@ namespace demo_form
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Two hex digits and a space per byte, for example "12 96 50 00 0A ".
+        /// </summary>
+        private string ByteArrayToHexString(byte[] data)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(data.Length * 3);
+            foreach (byte b in data)
+            {
+                sb.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' '));
+            }
+            return sb.ToString().ToUpper();
         }
 
         private void read_RX_freq()

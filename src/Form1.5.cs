@@ -540,13 +540,11 @@ namespace demo_form
         
        
         /// <summary>
-        /// This is the TX Doppler timer tick. It only does anything for a TS2000, so the
-        /// FT817/FT857 branch inside can never run.
+        /// This is the TX Doppler timer tick. It moves the TX VFO of an FT817/FT857 or a TS2000.
         /// </summary>
         private void update_my_tx(object sender, EventArgs e)
         {
 
-            if (TRANSCEIVER == "TS2000")
             {
                 try
                 {
@@ -700,7 +698,7 @@ namespace demo_form
             }
         }
 
-        private void button58_Click(object sender, EventArgs e)
+        private void button105_Click(object sender, EventArgs e)
         {
             //MSYNC at Start
             //send TX signal
@@ -1553,9 +1551,22 @@ namespace demo_form
         } //ping to PCR1000
 
 
-        private void button91_Click(object sender, EventArgs e)
+        private void button104_Click(object sender, EventArgs e)
         {
             refreshPortList();
+        }
+
+        /// <summary>
+        /// Writes one TS2000 command and waits WaitAfterWrite, so that a reply is in the buffer
+        /// when the caller reads it. Nothing is sent while the port is closed.
+        /// </summary>
+        private void SendToTS2000(String command)
+        {
+            if (portTransceiver.IsOpen)
+            {
+                portTransceiver.Write(command);
+                Thread.Sleep(WaitAfterWrite);
+            }
         }
 
         private void sendTS2000VFOAfrequency(double freq)

@@ -209,6 +209,18 @@ namespace demo_form
 		}
 		
 		/// <summary>
+		/// In real time the picker and mytime follow the UTC clock, and the object is worked out
+		/// again every tick.
+		/// </summary>
+		private void timer1_Tick(object sender, EventArgs e){
+			if (checkBox1.Checked){
+				dateTimePicker1.Value=DateTime.UtcNow;
+				mytime=dateTimePicker1.Value;
+				obj_position();
+			}
+		}
+		
+		/// <summary>
 		/// Works out the home station position first, then the DX locator, and leaves the ISat
 		/// observer set to the DX position afterwards.
 		/// </summary>
@@ -703,6 +715,35 @@ namespace demo_form
 		if (CONTROLLER=="SPID_BIG_RAS"){
 				sendSEMIAUTO_SPID_RAS_forSKYSWEEP(AZ,EL);
 			}
+		}
+		
+		/// <summary>
+		/// One az+el goto in pulses with the offsets, as send_azel_EME_FUN builds it. timer3 is
+		/// started on the UI thread, since the sweep and sun noise threads call this too.
+		/// </summary>
+		void SendSEMIAUTO_EMEFUN_forSKYSWEEP(double AZ,double EL){
+		if (port.IsOpen && port.CtsHolding){
+			string pulaz=Convert_to_5_digits(Convert.ToString((int)((az_offset+AZ)*az_pul_per_DEG)));
+			string pulel=Convert_to_5_digits(Convert.ToString((int)((el_offset+EL)*el_pul_per_DEG)));
+			SendData("Text","i"+pulaz+"m"+pulel);
+			port.DiscardInBuffer();
+			Invoke((System.Windows.Forms.MethodInvoker)delegate { timer3.Enabled=true; });
+			}
+		}
+		
+		/// <summary>
+		/// The target is kept as the GOTO target that readSPID compares while timer3 reads the
+		/// position.
+		/// </summary>
+		void sendSEMIAUTO_SPID_RAS_forSKYSWEEP(double AZ,double EL){
+		az_deg_goto_target=AZ;
+		el_deg_goto_target=EL;
+		set_spid(AZ+az_offset,EL+el_offset);
+		Invoke((System.Windows.Forms.MethodInvoker)delegate { timer3.Enabled=true; });
+		}
+		
+		private void button8_Click(object sender, EventArgs e){
+		gotoazel(Convert.ToDouble(textBox17.Text.Trim()),Convert.ToDouble(textBox19.Text.Trim()));
 		}
 		
 		/// <summary>

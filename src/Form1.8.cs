@@ -462,6 +462,10 @@ namespace demo_form
             }
             catch { }
         }
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new Form2(Application.ProductVersion).Show();
+        }
         private void button77_Click(object sender, EventArgs e)
         {
             this.textBox29.Text = this.textBox131.Text;

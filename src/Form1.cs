@@ -546,6 +546,12 @@ namespace demo_form
 		private global::System.Windows.Forms.TextBox textBox135;
 		private global::System.Windows.Forms.Label label106;
 		private global::System.Windows.Forms.Button button103;
+		private global::System.Windows.Forms.Button button65;
+		private global::System.Windows.Forms.Button button66;
+		private global::System.Windows.Forms.Button button67;
+		private global::System.Windows.Forms.Button button68;
+		private global::System.Windows.Forms.Button button104;
+		private global::System.Windows.Forms.Button button105;
 		private global::System.Windows.Forms.Label label1;
 		private global::System.Windows.Forms.Label label15;
 private string satname;
@@ -742,6 +748,8 @@ private string satname;
 			TRACKNOW.Enabled = true;
 			// button12 stays disabled until code elsewhere enables it.
 			button12.Enabled = false;
+			GetDevices();
+			load_profile("init.txt");
 			// Shows the form before the blocking message boxes, so the main window is already on
 			// screen behind the questions. The constructor does not return until both questions
 			// are answered.
