@@ -49,6 +49,8 @@ namespace demo_form.Tests
     public sealed class App : IDisposable
     {
         public static readonly string Shipped = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>Where stubs/devices/start.sh puts the device stand-ins' ports and logs.</summary>
+        public static readonly string Sims = Environment.GetEnvironmentVariable("EME_SIM_DIR") ?? "/tmp/eme";
         public readonly string Dir;
         public readonly Form1 Form;
         public readonly List<string> Boxes = new List<string>();
