@@ -829,13 +829,14 @@ namespace demo_form
 						// per frame gives round(2) × 2000 = 4000 ms.
 						int delayz=(int)(2000.0*Math.Round((SamplesPerFrame/(11025.0))));
 						System.Threading.Thread.Sleep(delayz);
+						// The reading belongs to the point the antenna was sent to last.
 						power=audioPower;
-						System.Console.WriteLine(azi.ToString()+"\t"+eli.ToString()+"\t"+power.ToString()+"\t"+itr.ToString()+"\t"+arrived);
+						System.Console.WriteLine(azeli.ToString()+"\t"+eleli.ToString()+"\t"+power.ToString()+"\t"+itr.ToString()+"\t"+arrived);
 						
 						string cer=System.DateTime.Now.Hour.ToString();
 						string low=System.DateTime.Now.Minute.ToString();
 						string ale=System.DateTime.Now.Second.ToString();
-						skyfile.Write(cer+"\t"+low+"\t"+ale+"\t"+azi.ToString()+"\t"+eli.ToString()+"\t"+power.ToString()+"\t"+arrived+"\r\n");
+						skyfile.Write(cer+"\t"+low+"\t"+ale+"\t"+azeli.ToString()+"\t"+eleli.ToString()+"\t"+power.ToString()+"\t"+arrived+"\r\n");
 						
 						azeli=azi;
 						eleli=eli;
@@ -848,22 +849,19 @@ namespace demo_form
 					else{
 						motiontime=timenow-tnow;
 						System.Console.WriteLine(motiontime.ToString());
-						if (azeli!=azi){
-								// While still moving, the loop counters are stepped back so the
-								// same point is tried again on the next pass.
-								azi=azi-azstep;
-								azeli=azi;
-						}
-						if (eleli!=eli){
-								eli=eli-elstep;
-								eleli=eli;
-						}
+						// While still moving, the elevation counter is stepped back so the
+						// same point is tried again on the next pass.
+						eli=eli-elstep;
 					}
 				}
 				itr=itr+1;
 			}
 			
 		}
+		// The last point is read once the antenna has got there.
+		while ((timer3.Enabled) && (TimeNowInSeconds()-tnow<=maxMotionTime)){System.Threading.Thread.Sleep(1000);}
+		System.Threading.Thread.Sleep((int)(2000.0*Math.Round((SamplesPerFrame/(11025.0)))));
+		skyfile.Write(System.DateTime.Now.Hour.ToString()+"\t"+System.DateTime.Now.Minute.ToString()+"\t"+System.DateTime.Now.Second.ToString()+"\t"+azeli.ToString()+"\t"+eleli.ToString()+"\t"+audioPower.ToString()+"\t"+(timer3.Enabled ? "NOTARRIVED" : "ARRIVED")+"\r\n");
 		// The sweep aborts its own thread through the field a.
 		a.Abort();
 		}

@@ -78,8 +78,9 @@ namespace demo_form
             // one second of audio at 11025 Hz. For example, 22050 samples gives Round(2.0) × 2000
             // = 4000 ms. Math.Round rounds halves to even, so 5512.5 or fewer samples gives 0 ms.
             int FRAME_SLEEP = (int)(2000 * (Math.Round(SamplesPerFrame / 11025)));
-            // audioPower holds whatever frame the audio handler finished last. That makes this
-            // reading depend on capture already running.
+            // As on the cold sky, a frame is let finish on the sun before audioPower is read;
+            // audioPower holds whatever frame the audio handler finished last.
+            System.Threading.Thread.Sleep(FRAME_SLEEP);
             double sun_power = audioPower;
             Console.WriteLine("Finished with Sun");
 
