@@ -1333,46 +1333,46 @@ namespace demo_form
     f = Convert.ToString(fr);
     
     //pad with leading zeros to 10 digits
-    if ((fr < 1000000000) & (fr > 100000000))
+    if ((fr < 1000000000) & (fr >= 100000000))
     {
        f = "0" + f;
     }
     
-    if ((fr < 100000000) & (fr > 10000000))
+    if ((fr < 100000000) & (fr >= 10000000))
     {
        f = "00" + f;
     }
     
-    if ((fr < 10000000) & (fr > 1000000))
+    if ((fr < 10000000) & (fr >= 1000000))
     {
        f = "000" + f; //this is the needed value in-between 1 MHz and 9 MHz
     }
     
-    if ((fr < 1000000) & (fr > 100000))
+    if ((fr < 1000000) & (fr >= 100000))
     {
        f = "0000" + f;
     }
     
-    if ((fr < 100000) & (fr > 10000))
+    if ((fr < 100000) & (fr >= 10000))
     {
        f = "00000" + f;
     }
     
-    if ((fr < 10000) & (fr > 1000))
+    if ((fr < 10000) & (fr >= 1000))
     {
        f = "000000" + f;
     }
     
-    if ((fr < 1000) & (fr > 100))
+    if ((fr < 1000) & (fr >= 100))
     {
              f = "0000000" + f;
     }
-    if ((fr < 100) & (fr > 10))
+    if ((fr < 100) & (fr >= 10))
     {
              f = "00000000" + f;
     }
     
-    if ((fr < 10) & (fr > 1))
+    if ((fr < 10) & (fr >= 1))
     {
             f = "000000000" + f;
     }
@@ -1584,55 +1584,54 @@ namespace demo_form
             VFOAfreq = FFREQ.ToString();
             print_message(VFOAfreq);
 
-            // The padding brings the digits up to eleven for the FA field. A value on an exact
-            // power of ten skips every branch, and Substring(0,11) then throws because the string
-            // is shorter than eleven characters.
-            if (FFREQ < 10000000000 & FFREQ > 1000000000)
+            // The padding brings the digits up to eleven for the FA field; each branch takes its
+            // decade from the power of ten up.
+            if (FFREQ < 10000000000 & FFREQ >= 1000000000)
             {
                 VFOAfreq = "0" + VFOAfreq;
             }
 
-            if (FFREQ < 1000000000 & FFREQ > 100000000)
+            if (FFREQ < 1000000000 & FFREQ >= 100000000)
             {
                 VFOAfreq = "00" + VFOAfreq;
             }
 
-            if (FFREQ < 100000000 & FFREQ > 10000000)
+            if (FFREQ < 100000000 & FFREQ >= 10000000)
             {
                 VFOAfreq = "000" + VFOAfreq;
             }
 
-            if (FFREQ < 10000000 & FFREQ > 1000000)
+            if (FFREQ < 10000000 & FFREQ >= 1000000)
             {
                 VFOAfreq = "0000" + VFOAfreq;
             }
 
-            if (FFREQ < 1000000 & FFREQ > 100000)
+            if (FFREQ < 1000000 & FFREQ >= 100000)
             {
                 VFOAfreq = "00000" + VFOAfreq;
             }
 
-            if (FFREQ < 100000 & FFREQ > 10000)
+            if (FFREQ < 100000 & FFREQ >= 10000)
             {
                 VFOAfreq = "000000" + VFOAfreq;
             }
 
-            if (FFREQ < 10000 & FFREQ > 1000)
+            if (FFREQ < 10000 & FFREQ >= 1000)
             {
                 VFOAfreq = "0000000" + VFOAfreq;
             }
 
-            if (FFREQ < 1000 & FFREQ > 100)
+            if (FFREQ < 1000 & FFREQ >= 100)
             {
                 VFOAfreq = "00000000" + VFOAfreq;
             }
 
-            if (FFREQ < 100 & FFREQ > 10)
+            if (FFREQ < 100 & FFREQ >= 10)
             {
                 VFOAfreq = "000000000" + VFOAfreq;
             }
 
-            if (FFREQ < 10 & FFREQ > 1)
+            if (FFREQ < 10 & FFREQ >= 1)
             {
                 VFOAfreq = "0000000000" + VFOAfreq;
             }
@@ -1657,57 +1656,57 @@ namespace demo_form
             VFOBfreq = FFREQ.ToString();
             print_message(VFOBfreq);
 
-            if (FFREQ < 10000000000 & FFREQ > 1000000000)
+            if (FFREQ < 10000000000 & FFREQ >= 1000000000)
             {
                 VFOBfreq = "0" + VFOBfreq;
             }
 
-            if (FFREQ < 1000000000 & FFREQ > 100000000)
+            if (FFREQ < 1000000000 & FFREQ >= 100000000)
             {
                 VFOBfreq = "00" + VFOBfreq;
             }
 
-            if (FFREQ < 100000000 & FFREQ > 10000000)
+            if (FFREQ < 100000000 & FFREQ >= 10000000)
             {
                 VFOBfreq = "000" + VFOBfreq;
             }
 
-            if (FFREQ < 10000000 & FFREQ > 1000000)
+            if (FFREQ < 10000000 & FFREQ >= 1000000)
             {
                 VFOBfreq = "0000" + VFOBfreq;
             }
 
-            if (FFREQ < 1000000 & FFREQ > 100000)
+            if (FFREQ < 1000000 & FFREQ >= 100000)
             {
                 VFOBfreq = "00000" + VFOBfreq;
             }
 
-            if (FFREQ < 100000 & FFREQ > 10000)
+            if (FFREQ < 100000 & FFREQ >= 10000)
             {
                 VFOBfreq = "000000" + VFOBfreq;
             }
 
-            if (FFREQ < 10000 & FFREQ > 1000)
+            if (FFREQ < 10000 & FFREQ >= 1000)
             {
                 VFOBfreq = "0000000" + VFOBfreq;
             }
 
-            if (FFREQ < 1000 & FFREQ > 100)
+            if (FFREQ < 1000 & FFREQ >= 100)
             {
                 VFOBfreq = "00000000" + VFOBfreq;
             }
 
-            if (FFREQ < 100 & FFREQ > 10)
+            if (FFREQ < 100 & FFREQ >= 10)
             {
                 VFOBfreq = "000000000" + VFOBfreq;
             }
 
-            if (FFREQ < 10 & FFREQ > 1)
+            if (FFREQ < 10 & FFREQ >= 1)
             {
                 VFOBfreq = "0000000000" + VFOBfreq;
             }
 
-            // The eleven-digit rule and the exact-decade exception are the same as for VFO A.
+            // The eleven-digit rule is the same as for VFO A.
             SendToTS2000("FB" + VFOBfreq.Substring(0,11) + ";");
         
         }
