@@ -37,7 +37,8 @@ namespace demo_form.Tests
                 catch (Exception e) { error = e; }
                 finally { done.Set(); }
             });
-            done.WaitOne();
+            // A test stuck in the UI thread is reported by name instead of stalling the run.
+            if (!done.WaitOne(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish the test");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
@@ -48,7 +49,7 @@ namespace demo_form.Tests
     /// </summary>
     public sealed class App : IDisposable
     {
-        public static readonly string Shipped = AppDomain.CurrentDomain.BaseDirectory;
+        public static readonly string Shipped = Path.GetDirectoryName(typeof(App).Assembly.Location) + Path.DirectorySeparatorChar;
         /// <summary>Where stubs/devices/start.sh puts the device stand-ins' ports and logs.</summary>
         public static readonly string Sims = Environment.GetEnvironmentVariable("EME_SIM_DIR") ?? "/tmp/eme";
         public readonly string Dir;
@@ -132,12 +133,12 @@ namespace demo_form.Tests
 
         public string Log { get { return Text("textBox27"); } }
 
-        /// <summary>Makes a control reachable (a setup page is opened as the user would) and clicks it.</summary>
+        /// <summary>Makes a button or radio button reachable (a setup page is opened as the user would) and clicks it.</summary>
         public void Click(string button)
         {
             Control c = Get<Control>(button);
             Show(c);
-            ((Button)c).PerformClick();
+            if (c is RadioButton) ((RadioButton)c).PerformClick(); else ((Button)c).PerformClick();
             Pump(100);
         }
 
@@ -192,6 +193,7 @@ namespace demo_form.Tests
             answerer.Stop();
             foreach (Form f in new List<Form>(OpenForms())) f.Close();
             Environment.CurrentDirectory = oldDir;
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
 
         static IEnumerable<Form> OpenForms()
