@@ -135,9 +135,9 @@ class EmeFun(Device):
     A goto drops CTS, moves the counter EME_FUN_RATE pulses per 100 ms (default 40; a quarter of
     that within the slow threshold), sends "#####a\\r\\n" / "#####e\\r\\n" every 300 ms (skipped
     while the program has not read the previous one), and at the target the last count then
-    "oa\\r\\n" / "oe\\r\\n" ("oe" after "oa" in a two-axis goto). RTS raised = STOP: running axes
-    stop with "sa\\r\\n" / "se\\r\\n"; a goto while RTS is high is refused the same way. CTS goes
-    high again once the program has read those lines (at most 3 s later).
+    "oa\\r\\n" / "oe\\r\\n" ("oe" after "oa" in a two-axis goto). CTS goes high again once the
+    program has read those lines (at most 30 s later). RTS raised = STOP: the motors stop at once,
+    lines not yet read are dropped and CTS goes high; a goto while RTS is high is refused.
     Start counters: EME_FUN_AZ, EME_FUN_EL (default 0)."""
 
     PAIRS = {"t": "v", "r": "s", "z": "a", "x": "y", "i": "m"}
@@ -207,7 +207,6 @@ class EmeFun(Device):
     def goto(self, ax, target):
         if self.rts():
             self.note("goto %s %d refused: STOP (RTS) is high" % (ax, target))
-            self.send("s%s\r\n" % ax)
             return
         if not self.moving():
             if self.finishing is None:
@@ -226,12 +225,13 @@ class EmeFun(Device):
         if rts != self.rts_was:
             self.note("RTS %s (%s)" % ("high" if rts else "low", "STOP" if rts else "stop released"))
             self.rts_was = rts
-            if rts and self.moving():
+            if rts and (self.moving() or self.finishing is not None):
                 for ax in self.moving():
                     self.target[ax] = None
                     self.note("stopped %s at %d" % (ax, self.pos[ax]))
-                    self.send("s%s\r\n" % ax)
-                self.defer_oe, self.finishing = False, now
+                termios.tcflush(self.slave, termios.TCIFLUSH)
+                self.defer_oe, self.finishing = False, None
+                self.set_cts(True)
         if self.moving() and now >= self.next_step:
             self.next_step += 0.1
             for ax in self.moving():
@@ -256,7 +256,7 @@ class EmeFun(Device):
             if self.pending() == 0:
                 self.send("".join("%05d%s\r\n" % (self.pos[ax], ax) for ax in self.moving()))
         # the pty delivers our writes a moment later, so the queue is checked from 0.2 s on
-        if self.finishing is not None and now - self.finishing > 0.2 and (self.pending() == 0 or now - self.finishing > 3.0):
+        if self.finishing is not None and now - self.finishing > 0.2 and (self.pending() == 0 or now - self.finishing > 30.0):
             self.finishing = None
             self.set_cts(True)
 
