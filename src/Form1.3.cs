@@ -691,7 +691,8 @@ namespace demo_form
         //AUTOTRACK SELECTED OBJECT NOW
         private void button12_Click(object sender, EventArgs e)
         {
-            timer2.Interval = (int)(1000 * Convert.ToDouble(textBox57.Text.Trim()));
+            // Never under the one second textBox57_TextChanged allows.
+            timer2.Interval = (int)(1000 * Math.Max(1.0, Convert.ToDouble(textBox57.Text.Trim())));
             timer2.Enabled = true;
             print_message("Autotracking enabled");
         }

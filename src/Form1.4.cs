@@ -91,10 +91,10 @@ namespace demo_form
                     // This call moves ISat's observer to the DX station.
                     double[] dxResult = obj_position_long_lat(cur.Long, cur.Lat);
                     double dxRangeRate = dxResult[0];
-                    // Adds the home one-way delay (ms) from textBox50 to get home-to-moon-to-DX. A
-                    // non-numeric textBox50 throws, and the empty catch then leaves every DX field
-                    // unchanged.
-                    double dxDelay = dxResult[1] + Convert.ToDouble(textBox50.Text);
+                    // Adds the home one-way delay from textBox50 (seconds, as ms) to get
+                    // home-to-moon-to-DX. A non-numeric textBox50 throws, and the empty catch then
+                    // leaves every DX field unchanged.
+                    double dxDelay = dxResult[1] + 1000.0 * Convert.ToDouble(textBox50.Text);
                     textBox49.Text = (dxDelay / 1000.0).ToString("0.00");
                     // DX leg uses the home one-way frequency, so the total is home uplink plus DX
                     // downlink.
