@@ -53,18 +53,6 @@ namespace demo_form.Tests
 
         static string[] With(string[] init, params string[] more) { return init.Concat(more).ToArray(); }
 
-        static long Mark(string device) { return new FileInfo(App.Sims + "/" + device + ".log").Length; }
-
-        /// <summary>What the stand-in logged since the mark.</summary>
-        static string Sim(string device, long mark)
-        {
-            using (FileStream f = new FileStream(App.Sims + "/" + device + ".log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                f.Seek(mark, SeekOrigin.Begin);
-                return new StreamReader(f).ReadToEnd();
-            }
-        }
-
         static bool Running(App app, string timer) { return app.Get<Timer>(timer).Enabled; }
 
         static double Num(App app, string box) { return double.Parse(app.Text(box)); }
@@ -141,7 +129,7 @@ namespace demo_form.Tests
         {
             Run(EmeFun, app =>
             {
-                long mark = Mark("emefun");
+                long mark = App.Mark("emefun");
                 app.Click("button35");
                 double az = Away(Num(app, "textBox10"), 30, 0, 360);
                 app.Type("textBox17", az.ToString());
@@ -150,8 +138,8 @@ namespace demo_form.Tests
                 app.Click("STOP");
                 Assert.Equal(Color.Red, app.Get<Control>("groupBox2").BackColor);
                 Assert.False(Running(app, "timer3") || Running(app, "timer2"));
-                Assert.True(app.WaitFor(() => Sim("emefun", mark).Contains("stopped a at"), 2000), "the motor was not stopped");
-                Match stopped = Regex.Match(Sim("emefun", mark), @"stopped a at (\d+)");
+                Assert.True(app.WaitFor(() => App.Sim("emefun", mark).Contains("stopped a at"), 2000), "the motor was not stopped");
+                Match stopped = Regex.Match(App.Sim("emefun", mark), @"stopped a at (\d+)");
                 Assert.NotEqual(az * 10, double.Parse(stopped.Groups[1].Value));
 
                 app.Click("button10");
@@ -160,7 +148,7 @@ namespace demo_form.Tests
                 app.Click("button32");
                 Assert.Equal(Color.Green, app.Get<Control>("groupBox2").BackColor);
                 Assert.Contains("RELEASED STOP", app.Log);
-                Assert.True(app.WaitFor(() => Sim("emefun", mark).Contains("RTS low (stop released)"), 1000));
+                Assert.True(app.WaitFor(() => App.Sim("emefun", mark).Contains("RTS low (stop released)"), 1000));
             });
         }
 
@@ -186,19 +174,19 @@ namespace demo_form.Tests
         [Fact]
         public void PWM_threshold_and_pulse_settings_reach_the_controller_at_connect_and_on_click()
         {
-            long mark = Mark("emefun");
+            long mark = App.Mark("emefun");
             Run(With(EmeFun, "PWM_FAST_AZ 210", "PWM_SLOW_EL 82", "EL_SLOW_THRES 22", "ElPulsesPerDegree 12"), app =>
             {
-                string sent = Sim("emefun", mark);
+                string sent = App.Sim("emefun", mark);
                 foreach (string s in new[] { "fast PWM az = 210", "slow PWM el = 82", "slow threshold el = 22", "y el = 12" })
                     Assert.Contains("setting " + s, sent);
 
-                mark = Mark("emefun");
+                mark = App.Mark("emefun");
                 string[] boxes = { "textBox97", "textBox96", "textBox100", "textBox98", "textBox104", "textBox103", "textBox135", "textBox134" };
                 for (int i = 0; i < boxes.Length; i++) app.Type(boxes[i], (301 + i).ToString());
                 foreach (string b in new[] { "button74", "button75", "button76", "button102" }) app.Click(b);
-                Assert.True(app.WaitFor(() => Sim("emefun", mark).Contains("setting y el = 308"), 1000));
-                sent = Sim("emefun", mark);
+                Assert.True(app.WaitFor(() => App.Sim("emefun", mark).Contains("setting y el = 308"), 1000));
+                sent = App.Sim("emefun", mark);
                 string[] names = { "fast PWM az", "fast PWM el", "slow PWM az", "slow PWM el", "slow threshold az", "slow threshold el", "x az", "y el" };
                 for (int i = 0; i < names.Length; i++)
                     Assert.Contains("setting " + names[i] + " = " + (301 + i), sent);
@@ -210,9 +198,9 @@ namespace demo_form.Tests
         {
             Run(EmeFun, app =>
             {
-                long mark = Mark("emefun");
+                long mark = App.Mark("emefun");
                 app.Click("button35");
-                string sim = Sim("emefun", mark);
+                string sim = App.Sim("emefun", mark);
                 int az = int.Parse(Regex.Match(sim, @"RX ""c\\r\\n""\s+\S+ TX ""(\d+)").Groups[1].Value);
                 int el = int.Parse(Regex.Match(sim, @"RX ""e\\r\\n""\s+\S+ TX ""(\d+)").Groups[1].Value);
                 Assert.Equal(new[] { az, el, az / 10.0, el / 10.0 },
@@ -228,7 +216,7 @@ namespace demo_form.Tests
         {
             Run(Spid, app =>
             {
-                long mark = Mark("spid");
+                long mark = App.Mark("spid");
                 app.Click("button35");
                 double az = Away(Num(app, "textBox10"), 8, -180, 540), el = Away(Num(app, "textBox11"), 4, 0, 90);
                 app.Type("textBox17", az.ToString());
@@ -244,7 +232,7 @@ namespace demo_form.Tests
                 app.Pump(1500);
                 app.Click("STOP");
                 Assert.False(Running(app, "timer3"));
-                Assert.Matches(@"RX 57( \S\S){10} 0F 20", Sim("spid", mark));
+                Assert.Matches(@"RX 57( \S\S){10} 0F 20", App.Sim("spid", mark));
                 app.Pump(1000);
                 app.Click("button35");
                 double halted = Num(app, "textBox10");
@@ -290,7 +278,7 @@ namespace demo_form.Tests
         {
             Run(EmeFun, app =>
             {
-                long mark = Mark("emefun");
+                long mark = App.Mark("emefun");
                 app.Type("textBox17", "361");
                 app.Click("button10");
                 Assert.Contains("Out of Left/Right limits", app.Log);
@@ -305,7 +293,7 @@ namespace demo_form.Tests
                 app.Click("button10");
                 Assert.Contains("delta pulses<az_accuracy", app.Log);
                 Assert.False(Running(app, "timer3"));
-                Assert.DoesNotMatch(@"RX ""[im]\d", Sim("emefun", mark));
+                Assert.DoesNotMatch(@"RX ""[im]\d", App.Sim("emefun", mark));
             });
         }
 
@@ -329,7 +317,7 @@ namespace demo_form.Tests
         {
             Run(EmeFun, app =>
             {
-                long mark = Mark("emefun");
+                long mark = App.Mark("emefun");
                 app.Click("button35");
                 app.Type("textBox17", Away(Num(app, "textBox10"), 30, 0, 360).ToString());
                 app.Click("button10");
@@ -338,7 +326,7 @@ namespace demo_form.Tests
                 app.Pump(200);
                 Assert.False(Running(app, "timer3"));
                 Assert.Equal(Color.Red, app.Get<Control>("groupBox2").BackColor);
-                Assert.True(app.WaitFor(() => Sim("emefun", mark).Contains("stopped a at"), 2000), "MANUAL did not stop the motor");
+                Assert.True(app.WaitFor(() => App.Sim("emefun", mark).Contains("stopped a at"), 2000), "MANUAL did not stop the motor");
 
                 app.Get<RadioButton>("radioButton14").PerformClick();
                 app.Pump(200);

@@ -85,6 +85,22 @@ namespace demo_form.Tests
             Pump(300);
         }
 
+        /// <summary>Where a device stand-in's log ends now.</summary>
+        public static long Mark(string device)
+        {
+            return new FileInfo(Path.Combine(Sims, device + ".log")).Length;
+        }
+
+        /// <summary>What the device stand-in logged since the mark.</summary>
+        public static string Sim(string device, long mark)
+        {
+            using (FileStream f = new FileStream(Path.Combine(Sims, device + ".log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                f.Seek(mark, SeekOrigin.Begin);
+                return new StreamReader(f).ReadToEnd();
+            }
+        }
+
         public void SetInit(params string[] lines)
         {
             string path = Path.Combine(Dir, "init.txt");

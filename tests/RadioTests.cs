@@ -37,20 +37,11 @@ namespace demo_form.Tests
             app.Pump(100);
         }
 
-        static long Mark(string device)
-        {
-            return new FileInfo(Path.Combine(App.Sims, device + ".log")).Length;
-        }
-
         /// <summary>The last match of pattern in what the stand-in logged since mark, or null.</summary>
         static string Last(string device, long mark, string pattern)
         {
-            using (FileStream f = new FileStream(Path.Combine(App.Sims, device + ".log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                f.Seek(mark, SeekOrigin.Begin);
-                MatchCollection all = Regex.Matches(new StreamReader(f).ReadToEnd(), pattern);
-                return all.Count == 0 ? null : all[all.Count - 1].Value;
-            }
+            MatchCollection all = Regex.Matches(App.Sim(device, mark), pattern);
+            return all.Count == 0 ? null : all[all.Count - 1].Value;
         }
 
         /// <summary>A pattern for notes of the same kind: the note with its last word left open.</summary>
@@ -182,7 +173,7 @@ namespace demo_form.Tests
                 using (App app = Radio(radio))
                 {
                     string device = radio.ToLowerInvariant();
-                    long mark = Mark(device);
+                    long mark = App.Mark(device);
                     app.Click(button);
                     Assert.Contains("Transceiver init done", app.Log);
                     foreach (string note in notes)
@@ -209,14 +200,14 @@ namespace demo_form.Tests
                 using (App app = Radio(radio))
                 {
                     string device = radio.ToLowerInvariant();
-                    long mark = Mark(device);
+                    long mark = App.Mark(device);
                     Pick(app, "radioButton6");
                     Assert.Equal(rxCw, Last(device, mark, Kind(rxCw)));
                     Pick(app, "radioButton8");
                     Assert.Equal(txUsb, Last(device, mark, Kind(txUsb)));
                     Pick(app, "radioButton19");
                     Assert.Equal(splitOn, Last(device, mark, Kind(splitOn)));
-                    mark = Mark(device);
+                    mark = App.Mark(device);
                     Pick(app, "radioButton20");
                     if (splitOff != null) Assert.Equal(splitOff, Last(device, mark, Kind(splitOn)));
                 }
@@ -345,7 +336,7 @@ namespace demo_form.Tests
                         Assert.True(app.WaitFor(() => app.Text("textBox31") != "", 3000));
                         return Convert.ToInt32(app.Text("textBox31"), 16);
                     };
-                    long mark = Mark("pcr1000");
+                    long mark = App.Mark("pcr1000");
                     app.Type("comboBox9", App.Sims + "/pcr1000");
                     app.Click("button82");
                     Assert.Contains("Connected to PCR1000", app.Log);
@@ -395,12 +386,12 @@ namespace demo_form.Tests
                 {
                     app.Type("comboBox9", App.Sims + "/pcr1000");
                     app.Click("button82");
-                    long mark = Mark("pcr1000");
+                    long mark = App.Mark("pcr1000");
                     app.Type("textBox21", "0");
                     app.Type("textBox7", "100000000");
                     app.Click("button83");
                     string decade = Last("pcr1000", mark, @"tuned \d+");
-                    mark = Mark("pcr1000");
+                    mark = App.Mark("pcr1000");
                     app.Type("textBox7", "1310000000");
                     app.Click("button83");
                     string beyond = Last("pcr1000", mark, @"tuned \d+");
