@@ -134,9 +134,9 @@ namespace demo_form
 								if (templine[a]=="CQ"){
 									textBox70.Text=templine[a+2];
 									double absfreq=Convert.ToDouble(templine[1]);
-									// The offset is the absolute frequency from field 1 minus the
-									// ideal LO, rounded to a whole number.
-									double diff=Math.Round(absfreq-get_current_LOideal(),0);
+									// The offset in kHz is the absolute frequency from field 1 minus the
+									// ideal LO, times 1000, rounded to a whole number.
+									double diff=Math.Round((absfreq-get_current_LOideal())*1000,0);
 									string difz=diff.ToString();
 									// templine[a-1] assumes "CQ" is never the first token.
 									string delta=difz+" "+templine[a-1]+" "+templine[a]+" "+templine[a+1]+" "+templine[a+2];

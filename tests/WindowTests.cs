@@ -327,7 +327,7 @@ namespace demo_form.Tests
                 using (App app = new App())
                 {
                     File.WriteAllText(Path.Combine(app.Dir, "map65_rx.log"), "100  -21  CQ K1JT FN20\n 50 0 K1JT SM2CEW KP15\n");
-                    File.WriteAllText(Path.Combine(app.Dir, "ALL.TXT"), "261214_120000  1296.000 Rx Q65  -20  0.2 1500 CQ DL1ABC JO62\n");
+                    File.WriteAllText(Path.Combine(app.Dir, "ALL.TXT"), "261214_120000  1296.065 Rx Q65  -20  0.2 1500 CQ DL1ABC JO62\n");
                     app.Type("textBox63", "TAG");
                     ListBox list = app.Get<ListBox>("listBox2");
                     app.Click("button39");
@@ -336,13 +336,13 @@ namespace demo_form.Tests
                     Assert.Equal("100 -21 CQ K1JT FN20 TAG MAP65", list.Items[0]);
                     app.Click("button26");
                     Assert.True(app.WaitFor(() => list.Items.Count == 2, 8000));
-                    Assert.Equal("0 1500 CQ DL1ABC JO62 TAG WSJTX", list.Items[0]);
+                    Assert.Equal("65 1500 CQ DL1ABC JO62 TAG WSJTX", list.Items[0]);
 
-                    list.SelectedIndex = 1;
+                    list.SelectedIndex = 0;
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
                     Assert.False(app.Get<Timer>("timer6").Enabled || app.Get<Timer>("timer7").Enabled);
                     Assert.Equal("AUTO MAP65 OFF", app.Text("button39"));
-                    Assert.Equal(new[] { "1296.1", "-21", "FN20" }, new[] { app.Text("textBox65"), app.Text("textBox84"), app.Text("textBox70") });
+                    Assert.Equal(new[] { "1296.065", "1500", "JO62" }, new[] { app.Text("textBox65"), app.Text("textBox84"), app.Text("textBox70") });
                 }
             });
         }
