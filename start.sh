@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build src/demo_form.csproj -nologo -v:q
 bash stubs/devices/start.sh
-trap 'bash stubs/devices/start.sh stop' EXIT
+trap "bash '$PWD/stubs/devices/start.sh' stop" EXIT
 shim="$PWD/stubs/serial/bin/libmodemshim.so"
 cd src/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then
