@@ -88,6 +88,8 @@ namespace demo_form.Tests
             Run(app =>
             {
                 Assert.Equal("0 Stand-in sound card (PCM file) 1", app.Text("comboBox11"));
+                app.Click("button46");
+                Assert.False(app.Get<Button>("button89").Enabled);
                 Play(app, Tone(0.5, 0.0625));
                 Start(app);
                 Await(app, "textBox121", Db(0.5, 0.0625), 0.002, 3000);
