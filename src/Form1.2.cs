@@ -434,24 +434,26 @@ namespace demo_form
                 writer3.WriteLine("PRESET5_LABEL " + button24.Text);
                 writer3.WriteLine("PRESET6_LABEL " + button23.Text);
 
-                // Throws if no baud rate is selected, and that leaves the file truncated at this
-                // point.
-                writer3.WriteLine("GPSBAUD " + comboBox13.SelectedItem.ToString());
+                // The baud rate in use, which the combo box sets and the load reads back; with no
+                // item selected it is the one loaded or the 4800 default.
+                writer3.WriteLine("GPSBAUD " + Convert.ToString(gpsport_baudrate));
 
                 writer3.Close();
             }
         }
 
         /// <summary>
-        /// The path is taken even when the dialog is cancelled, so the box becomes empty.
+        /// The path is taken only when a file is chosen; a cancelled dialog keeps the box.
         /// </summary>
         private void button16_Click_1(object sender, EventArgs e)
         {
             try
             {
                 OpenFileDialog dialog1 = new OpenFileDialog();
-                dialog1.ShowDialog();
-                textBox32.Text = dialog1.FileName;
+                if (dialog1.ShowDialog() == DialogResult.OK)
+                {
+                    textBox32.Text = dialog1.FileName;
+                }
             }
             catch
             {
@@ -464,8 +466,10 @@ namespace demo_form
             try
             {
                 OpenFileDialog dialog1 = new OpenFileDialog();
-                dialog1.ShowDialog();
-                textBox33.Text = dialog1.FileName;
+                if (dialog1.ShowDialog() == DialogResult.OK)
+                {
+                    textBox33.Text = dialog1.FileName;
+                }
             }
             catch
             {

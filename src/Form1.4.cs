@@ -138,10 +138,10 @@ namespace demo_form
         private void calculate_locator()
         {
             string locator;
-            double lat = Convert.ToDouble(textBox28.Text.Trim());
-            double lon = Convert.ToDouble(textBox29.Text.Trim());
             try
             {
+                double lat = Convert.ToDouble(textBox28.Text.Trim());
+                double lon = Convert.ToDouble(textBox29.Text.Trim());
                 locator = MyApplication.MaidenheadLocator.LatLongToLocator(lat, lon);
                 textBox72.Text = locator;
             }
@@ -153,10 +153,10 @@ namespace demo_form
         private void mylatlon_changed(object sender, EventArgs e)
         {
             string locator;
-            double lat = Convert.ToDouble(textBox28.Text.Trim());
-            double lon = Convert.ToDouble(textBox29.Text.Trim());
             try
             {
+                double lat = Convert.ToDouble(textBox28.Text.Trim());
+                double lon = Convert.ToDouble(textBox29.Text.Trim());
                 locator = MyApplication.MaidenheadLocator.LatLongToLocator(lat, lon);
                 textBox72.Text = locator;
             }
@@ -243,8 +243,7 @@ namespace demo_form
             }
             MyApplication.MaidenheadLocator.LatLong cur = new MyApplication.MaidenheadLocator.LatLong();
             string maidenheadLoc = textBox4.Text.Trim();
-            // Starts as the home range, so if the DX locator is missing or invalid the range-rate
-            // difference below falls back to the home range.
+            // Starts as the home range, and stays so if the DX locator is missing or invalid.
             double dxRangeKm = rangeKm;
             // A four-character square is padded with "AA" so LocatorToLatLong always gets six
             // characters; other lengths skip the DX step.
@@ -269,9 +268,9 @@ namespace demo_form
                     double dxAngle2Rad = 0.0;
                     double dxExtra1 = 0.0;
                     double dxExtra2 = 0.0;
-                    // rangeRate is overwritten with the DX value, and for satellites that value
-                    // reaches calculate_doppler below, not the home one.
-                    ISat.IsVisible(satname, dxTime, 0.01, ref visible, ref dxAzRad, ref dxElRad, ref dxAngle1Rad, ref dxAngle2Rad, ref dxRangeKm, ref rangeRate, ref dxExtra1, ref dxExtra2);
+                    // The DX range rate is kept apart, so calculate_doppler below gets the home one.
+                    double dxRangeRate = 0.0;
+                    ISat.IsVisible(satname, dxTime, 0.01, ref visible, ref dxAzRad, ref dxElRad, ref dxAngle1Rad, ref dxAngle2Rad, ref dxRangeKm, ref dxRangeRate, ref dxExtra1, ref dxExtra2);
                 }
                 catch
                 {
@@ -294,11 +293,13 @@ namespace demo_form
                 double prevRangeRate = 0.0;
                 double prevExtra1 = 0.0;
                 double prevExtra2 = 0.0;
+                // The earlier range is taken from the home station again.
+                ISat.ObsLat = Convert.ToDouble(textBox28.Text.Trim());
+                ISat.ObsLon = Convert.ToDouble(textBox29.Text.Trim());
                 ISat.IsVisible(satname, t - step, 0.01, ref prevVisible, ref prevAzRad, ref prevElRad, ref prevAngle1Rad, ref prevAngle2Rad, ref prevRangeKm, ref prevRangeRate, ref prevExtra1, ref prevExtra2);
                 // km per second over the last 10 minutes. For example, 384,600 km now and 384,420
-                // km ten minutes earlier give 180 / 600 = 0.3 km/s. The current value is
-                // dxRangeKm, which equals the home range unless the DX lookup succeeded.
-                rangeRate = (dxRangeKm - prevRangeKm) / 600.0;
+                // km ten minutes earlier give 180 / 600 = 0.3 km/s, both from the home station.
+                rangeRate = (rangeKm - prevRangeKm) / 600.0;
             }
             calculate_doppler(rangeRate);
             // Light travel time in milliseconds: 384,400 km * 1000 / 299,792.458 ≈ 1282 ms.
@@ -931,6 +932,11 @@ namespace demo_form
                     print_message("Check connection to Radio");
                 }
             }
+            if (TRANSCEIVER == "TS2000")
+            {
+                // Transmit on VFO A again, the receive VFO that split_on leaves.
+                SendToTS2000("FT0;");
+            }
         }
 
         private void toggle_VFO(int continuous_doppler_correction)
@@ -1009,8 +1015,8 @@ namespace demo_form
         {
             try
             {
-                // Swaps to the other VFO to read it, then swaps back at the end. An exception in
-                // between leaves the radio on the swapped VFO.
+                // Swaps to the other VFO to read it, then swaps back at the end, or in the catch
+                // when the read fails in between.
                 toggle_VFO(0);
                 byte[] buffer = new byte[] { 0, 0, 0, 0, 3 };
                 portTransceiver.Write(buffer, 0, buffer.Length);
@@ -1029,6 +1035,7 @@ namespace demo_form
             }
             catch
             {
+                toggle_VFO(0);
                 print_message("Check connection to Radio");
             }
         }

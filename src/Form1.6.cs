@@ -84,9 +84,9 @@ public partial class Form1 : Form {
                     listBox3.Items.Insert(0, hms + sreal);
                 }
 
-				// Substring(1,5) needs at least six characters. A shorter fragment, such as the
-				// empty piece after a trailing '\n', throws, and the outer catch then skips the
-				// rest of this batch.
+				// Substring(1,5) needs at least six characters, so a shorter fragment, such as the
+				// empty piece after a trailing '\n', is passed over.
+				if(sreal.Length<6) continue;
 				if(sreal.Substring(1,5)=="GPRMC") {
 				//$GPRMC,hhmmss.ss,A,llll.ll,a,yyyyy.yy,a,x.x,x.x,ddmmyy,x.x,a*hh
 				//0 $GPRMC, identification of the RMC record
@@ -599,8 +599,9 @@ public partial class Form1 : Form {
 			MyApplication.MaidenheadLocator.LatLong latlon_a=new MyApplication.MaidenheadLocator.LatLong();
             MyApplication.MaidenheadLocator.LatLong latlon_b = new MyApplication.MaidenheadLocator.LatLong();
 
-			string loca=textBox58.Text.Trim();
-			string locb=textBox101.Text.Trim();
+			// This runs on a worker thread, so the UI thread reads the boxes for it.
+			string loca=(string)Invoke(new Func<string>(() => textBox58.Text.Trim()));
+			string locb=(string)Invoke(new Func<string>(() => textBox101.Text.Trim()));
 			// A 4-character locator is padded with "AA" to six characters. Any other length leaves
 			// that station at the default LatLong.
 			if (loca.Length==4)
@@ -670,7 +671,8 @@ public partial class Form1 : Form {
 				// The time variable is in days, so 1.1574011E-05 is about one second. Moon and sun
 				// use about ten seconds because they move slowly.
 				double step=(1.1574011E-05);
-				if ((textBox105.Text=="MOON") || (textBox105.Text=="SUN")) {step=(0.00011574011);}
+				string target=(string)Invoke(new Func<string>(() => textBox105.Text));
+				if ((target=="MOON") || (target=="SUN")) {step=(0.00011574011);}
                 for (double t = starttime; t < stoptime; t = t + step)
                 {
 					// ISat holds a single observer, so station A's position has to be set again
@@ -700,9 +702,9 @@ public partial class Form1 : Form {
 						double window_start=t;
 						bool pass_end_found=false;
 
-                        // Despite its name, days here counts seconds since the start, and it is
-                        // then split up. For example 3725 s gives 1 h, 2 min and 5 s.
-                        double days = (t - starttime) / (1.1574011E-05);
+                        // Despite its name, days here counts whole seconds since the start, and it
+                        // is then split up. For example 3725 s gives 1 h, 2 min and 5 s.
+                        double days = Math.Round((t - starttime) * 86400.0, 0);
                         double hours = days / 3600.0;
                         double hours_flo = Math.Floor(hours);
                         double mins = (hours - hours_flo) * 60.0;

@@ -28,6 +28,7 @@ namespace demo_form
 						// Runs of whitespace are collapsed to one so the fields can be taken by
 						// splitting on single spaces.
 						if (lin.Trim()!=""){
+							try{
 							string kinga=removespaces(lin);
 							if (kinga.Contains("CQ")){
 								string[] templine=(kinga.Split(' '));
@@ -35,8 +36,8 @@ namespace demo_form
 								while (a<templine.Length && templine[a]!="CQ"){a=a+1;}
 								
 								// Fields are read relative to the "CQ" token. A line too short for
-								// a+2 throws, and the catch below ends the whole scan without any
-								// message.
+								// a+2, or with no number in front, throws and only that line is
+								// skipped.
 								if (a<templine.Length && templine[a]=="CQ"){
 									textBox70.Text=templine[a+2];
 									textBox75.Text=templine[a+2];
@@ -56,6 +57,8 @@ namespace demo_form
 									}
 								}
 							
+							}
+							}catch{
 							}
 						}
 					}
@@ -123,12 +126,13 @@ namespace demo_form
 						// JT65 or Q65 mode are taken.
 						string atfreq=Math.Round(get_current_LOideal(),0).ToString();
 						if (lin.Trim()!=""){
+							try{
 							if (lin.Contains("CQ")&& lin.Contains("Rx") && lin.Contains(atfreq) && (lin.Contains("JT65") || lin.Contains("Q65"))){
 								string[] templine=(lin.Split(' '));
 								a=0;
-								// This loop has no length check. It relies on "CQ" being a whole
-								// token, because lines that only contain "CQ" inside a word run
-								// past the end and throw into the catch.
+								// This loop has no length check. A line that only contains "CQ"
+								// inside a word runs past the end, or one that starts with "CQ"
+								// has no templine[a-1], and throws; only that line is skipped.
 								while (templine[a]!="CQ"){a=a+1;}
 								
 								if (templine[a]=="CQ"){
@@ -138,11 +142,12 @@ namespace demo_form
 									// ideal LO, times 1000, rounded to a whole number.
 									double diff=Math.Round((absfreq-get_current_LOideal())*1000,0);
 									string difz=diff.ToString();
-									// templine[a-1] assumes "CQ" is never the first token.
 									string delta=difz+" "+templine[a-1]+" "+templine[a]+" "+templine[a+1]+" "+templine[a+2];
 									listBox2.Items.Insert(0,delta+" "+textBox63.Text+" WSJTX");
 								}
 
+							}
+							}catch{
 							}
 						}
 					}
@@ -210,19 +215,20 @@ namespace demo_form
 		
 		/// <summary>
 		/// In real time the picker and mytime follow the UTC clock, and the object is worked out
-		/// again every tick.
+		/// again every tick, except while the latitude or longitude box holds no number.
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e){
 			if (checkBox1.Checked){
 				dateTimePicker1.Value=DateTime.UtcNow;
 				mytime=dateTimePicker1.Value;
-				obj_position();
+				try{obj_position();}catch(FormatException){}
 			}
 		}
 		
 		/// <summary>
 		/// Works out the home station position first, then the DX locator, and leaves the ISat
-		/// observer set to the DX position afterwards.
+		/// observer set to the DX position afterwards (to home for the sun). The Doppler is the
+		/// home station's.
 		/// </summary>
 		private void obj_position(){
 	    double mjd1,alpha=0,delta=0,alpha1=0,delta1=0,r=0,phase=0,latt=0,lonn=0;
@@ -248,7 +254,7 @@ namespace demo_form
 		
 		string tempgstr=textBox4.Text.Trim();
 		double r2=r;
-		double alpha2=0;double delta2=0;double alpha21=0;double delta21=0;
+		double alpha2=0;double delta2=0;double alpha21=0;double delta21=0;double latt2=0;
 		// A 4-character locator is padded with "AA" so that LocatorToLatLong always gets 6
 		// characters. Any other length leaves azimuth and elevation at 0.
 		if (tempgstr.Length==4){tempgstr=tempgstr+"AA";}
@@ -262,7 +268,8 @@ namespace demo_form
 	    ISat.ObsLat = latlon1.Lat;
 	    ISat.ObsLon = latlon1.Long;
 	   
-		ISat.IsVisible(satname, mjd, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt, ref lonn, ref phase);
+		// The DX range rate goes to latt2, so latt keeps the home one for calculate_doppler.
+		ISat.IsVisible(satname, mjd, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt2, ref lonn, ref phase);
 		
 		// Radians to degrees. The 2/2 factor cancels out.
 		azimuth=((2*(alpha2))/(2))*(360/(2*pi));
@@ -273,11 +280,13 @@ namespace demo_form
 		}
 	 	double difrot;double tempti=latt;double tempti1=0;double tempti2=0;double tempti3=0;double tempti4=0;bool dummy_vis=false;double temptia=0;double temptimin=0;double temptiel=0;double temptir=0;
 	 	if (satname=="SUN"){
-	 		// 0.0069444999 days is 600 s. The change in range over that interval, divided by 600
-	 		// in line 228, gives the range rate in km/s.
+	 		// 0.0069444999 days is 600 s. The change in the home range over that interval,
+	 		// divided by 600, gives the range rate in km/s.
 	 		difrot=0.006944499909877777;
+	 		ISat.ObsLat = Convert.ToDouble(textBox28.Text.Trim());
+	 		ISat.ObsLon = Convert.ToDouble(textBox29.Text.Trim());
 	    	ISat.IsVisible(satname, mjd1-difrot, 1.0 / 100  , ref dummy_vis, ref tempti1, ref tempti2, ref temptia, ref temptimin,ref temptir, ref temptiel,ref tempti3, ref tempti4);
-	    	tempti=(((r2-temptir)));
+	    	tempti=(((r-temptir)));
 	    	
 	    	tempti=tempti/(600.0);
 	 	}
@@ -537,7 +546,7 @@ namespace demo_form
 			double pi=rad*Math.Asin(1/r);
 			// latitude adjusted for Earth's flattening
 			double plat=lat-0.1924*Math.Sin(2*lat/rad);
-			double rho=.99883 + .00167 * Math.Cos(2*lat/rad);
+			double rho=.99833 + .00167 * Math.Cos(2*lat/rad);
 			//GMST
 			double GMST0=(Mm+180)/15;
 			//local sidereal time
@@ -608,7 +617,7 @@ namespace demo_form
         double[] topgeo=new double[9];
 		
 		double r2d=57.2957795130823;
-		double twopi1=6.28310530717959;
+		double twopi1=6.28318530717959;
 		double latrad=lat4/r2d;
 		double lonrad=lon4/r2d;
 		// The station height is fixed at 200 m.

@@ -134,6 +134,19 @@ namespace demo_form.Tests
 
                     // Home to the Moon to the DX station: twice the one-way delay, give or take 0.1 s.
                     Assert.InRange(Num(app.Text("textBox49")), 2 * Num(app.Text("textBox50")) - 0.1, 2 * Num(app.Text("textBox50")) + 0.1);
+
+                    // The sun's Doppler, as the moon's, is the home station's wherever the DX position locator is.
+                    app.Get<ListBox>("listBox1").SelectedIndex = 1;
+                    foreach (string position in new[] { "obj_position", "obj_position_backup" })
+                    {
+                        app.Get<CheckBox>("checkBox12").Checked = true;
+                        app.Call(position);
+                        string home = app.Text("textBox66");
+                        app.Get<CheckBox>("checkBox12").Checked = false;
+                        app.Type("textBox4", "PF95");
+                        app.Call(position);
+                        Assert.Equal(home, app.Text("textBox66"));
+                    }
                 }
             });
         }
@@ -166,6 +179,13 @@ namespace demo_form.Tests
                     // Only a whole six-character locator is converted.
                     TypeAndLeave(app, "textBox72", "IO91W");
                     Assert.Equal("51.5", app.Text("textBox28"));
+
+                    // A latitude begun with a minus sign is left alone, and the position waits for a number.
+                    TypeAndLeave(app, "textBox28", "-");
+                    Assert.False(Tick(app));
+                    Assert.Equal("IO91W", app.Text("textBox72"));
+                    TypeAndLeave(app, "textBox28", "-33.9");
+                    Assert.True(Tick(app));
                 }
             });
         }

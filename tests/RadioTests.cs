@@ -156,6 +156,13 @@ namespace demo_form.Tests
                     app.Click("button48");
                     Assert.Equal("1296.22", toggled);
                     Assert.Equal("1296.11", app.Text("textBox65"));
+
+                    // A TX read that gets no reply in time still swaps the radio back to its RX VFO.
+                    app.Set("WaitAfterWrite", 0);
+                    long mark = App.Mark("ft817");
+                    app.Click("button55");
+                    Assert.Contains("Check connection to Radio", app.Log);
+                    Assert.Equal("VFO A now", Last("ft817", mark, @"VFO \S+ now"));
                 }
             });
         }
@@ -192,7 +199,7 @@ namespace demo_form.Tests
 
         [Theory]
         [InlineData("FT817", "VFO A mode 0x02", "VFO B mode 0x01", "split on", "split off")]
-        [InlineData("TS2000", "VFO A mode CW", "VFO B mode USB", "transmit VFO B", null)]
+        [InlineData("TS2000", "VFO A mode CW", "VFO B mode USB", "transmit VFO B", "transmit VFO A")]
         public void Mode_and_split_radios_reach_the_radio(string radio, string rxCw, string txUsb, string splitOn, string splitOff)
         {
             Ui.Run(() =>
@@ -209,7 +216,7 @@ namespace demo_form.Tests
                     Assert.Equal(splitOn, Last(device, mark, Kind(splitOn)));
                     mark = App.Mark(device);
                     Pick(app, "radioButton20");
-                    if (splitOff != null) Assert.Equal(splitOff, Last(device, mark, Kind(splitOn)));
+                    Assert.Equal(splitOff, Last(device, mark, Kind(splitOn)));
                 }
             });
         }

@@ -212,7 +212,8 @@ namespace demo_form.Tests
             Ui.Run(() =>
             {
                 string[] saved;
-                using (App app = new App())
+                // A baud rate the GPS list lacks leaves it unselected, and is saved as it is.
+                using (App app = new App(false, "GPSBAUD 2400"))
                 {
                     app.Type("textBox28", "51.5");
                     app.Type("textBox110", "East 2");
@@ -224,6 +225,7 @@ namespace demo_form.Tests
                     app.Pump(100);
                     Assert.Contains("Save setup changes to init.txt?", app.Boxes);
                     saved = File.ReadAllLines(Path.Combine(app.Dir, "init.txt"));
+                    Assert.Equal("GPSBAUD 2400", saved.Last());
                 }
                 using (App app = new App(false, saved))
                 {
