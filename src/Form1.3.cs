@@ -835,9 +835,10 @@ namespace demo_form
             else//EME_FUN NEW METHOD
             {
                 int r5 = 0;
-                // Keeps resending the query every 100 ms until any bytes come back; if the
-                // controller never answers, this loop never ends and the UI thread hangs.
-                while (r5 == 0)
+                int tries = 0;
+                // Keeps resending the query every 100 ms until any bytes come back, ten times at
+                // most, so a controller that never answers leaves the position as it was.
+                while (r5 == 0 && tries++ < 10)
                 {
                     // Both readers send the query terminated by CR LF and read whatever has
                     // arrived, so a late or split reply reaches convert_pulses in pieces.
@@ -853,7 +854,8 @@ namespace demo_form
                     convert_pulses(data7, 1);//convert and display letting know azmode=1
                 }
                 r5 = 0;
-                while (r5 == 0)
+                tries = 0;
+                while (r5 == 0 && tries++ < 10)
                 {
                     port.DiscardOutBuffer();
                     port.Write("e\r\n");

@@ -368,6 +368,7 @@ public partial class Form1 : Form {
             }
             catch
             {
+                print_message("SPID position not sent: check the SPID step box");
             }
         }
         private void button73_Click(object sender, EventArgs e)
@@ -999,8 +1000,7 @@ public partial class Form1 : Form {
             double az_ant_pulse = Convert.ToDouble(s1);
             double el_ant_pulse = Convert.ToDouble(s2);
 
-            // Pulse counts are clamped to 0 to 99999, but padding covers only up to 9999. An
-            // azimuth of 0 pads to "00000", while an elevation of 0 keeps "00002".
+            // Pulse counts are clamped to 0 to 99999 and zero-padded to five characters.
             if (az_ant_pulse > 99999) az_ant_pulse = 99999;
             if (el_ant_pulse > 99999) el_ant_pulse = 99999;
             if (az_ant_pulse < 0) az_ant_pulse = 0;
@@ -1013,12 +1013,14 @@ public partial class Form1 : Form {
             if ((az_ant_pulse > 9) && (az_ant_pulse <= 99)) { s11 = "000" + az_ant_pulse.ToString(); }
             if ((az_ant_pulse > 99) && (az_ant_pulse <= 999)) { s11 = "00" + az_ant_pulse.ToString(); }
             if ((az_ant_pulse > 999) && (az_ant_pulse <= 9999)) { s11 = "0" + az_ant_pulse.ToString(); }
+            if (az_ant_pulse > 9999) { s11 = az_ant_pulse.ToString(); }
 
 
-            if ((el_ant_pulse > 0) && (el_ant_pulse <= 9)) { s22 = "0000" + el_ant_pulse.ToString(); }
+            if ((el_ant_pulse >= 0) && (el_ant_pulse <= 9)) { s22 = "0000" + el_ant_pulse.ToString(); }
             if ((el_ant_pulse > 9) && (el_ant_pulse <= 99)) { s22 = "000" + el_ant_pulse.ToString(); }
             if ((el_ant_pulse > 99) && (el_ant_pulse <= 999)) { s22 = "00" + el_ant_pulse.ToString(); }
             if ((el_ant_pulse > 999) && (el_ant_pulse <= 9999)) { s22 = "0" + el_ant_pulse.ToString(); }
+            if (el_ant_pulse > 9999) { s22 = el_ant_pulse.ToString(); }
 
 
             if (port.IsOpen)

@@ -787,12 +787,13 @@ namespace demo_form
 		
 		public void azel_sweep(){
 		
-		double azfinal=Convert.ToDouble(textBox113.Text.Trim());
-		double azinit=Convert.ToDouble(textBox112.Text.Trim());
-		double elfinal=Convert.ToDouble(textBox115.Text.Trim());
-		double elinit=Convert.ToDouble(textBox114.Text.Trim());
-		double azstep=Convert.ToDouble(textBox116.Text.Trim());
-		double elstep=Convert.ToDouble(textBox117.Text.Trim());
+		// This runs on a worker thread, so the UI thread reads the boxes and sets timer3 for it.
+		double azfinal=Convert.ToDouble(Invoke(new Func<string>(() => textBox113.Text.Trim())));
+		double azinit=Convert.ToDouble(Invoke(new Func<string>(() => textBox112.Text.Trim())));
+		double elfinal=Convert.ToDouble(Invoke(new Func<string>(() => textBox115.Text.Trim())));
+		double elinit=Convert.ToDouble(Invoke(new Func<string>(() => textBox114.Text.Trim())));
+		double azstep=Convert.ToDouble(Invoke(new Func<string>(() => textBox116.Text.Trim())));
+		double elstep=Convert.ToDouble(Invoke(new Func<string>(() => textBox117.Text.Trim())));
 		
 		double power=0.0;
 		double azeli=azinit;
@@ -826,7 +827,7 @@ namespace demo_form
 					// motion. A timeout is logged as NOTARRIVED.
 					if ((timer3.Enabled==false) || ((motiontime>maxMotionTime) && (timer3.Enabled))){
 						if (motiontime>maxMotionTime && timer3.Enabled){
-							timer3.Enabled=false;
+							Invoke((System.Windows.Forms.MethodInvoker)delegate { timer3.Enabled=false; });
 							System.Console.WriteLine("MotionTime>MaxMotionTime");
 							arrived="NOTARRIVED";
 						}else

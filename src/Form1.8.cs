@@ -24,8 +24,9 @@ namespace demo_form
             // and subtract the two dB readings
 
             satname = "SUN";
-            ISat.ObsLat = System.Convert.ToDouble(this.textBox28.Text.Trim());
-            ISat.ObsLon = System.Convert.ToDouble(this.textBox29.Text.Trim());
+            // This runs on a worker thread, so the UI thread reads the boxes and sets timer3 for it.
+            ISat.ObsLat = System.Convert.ToDouble(Invoke(new Func<string>(() => this.textBox28.Text.Trim())));
+            ISat.ObsLon = System.Convert.ToDouble(Invoke(new Func<string>(() => this.textBox29.Text.Trim())));
             ISat.ObsHeight = System.Convert.ToDouble(0);
 
             // mytime is passed to ISat as an OLE Automation date, and the sun position is computed
@@ -70,7 +71,7 @@ namespace demo_form
             // After a timeout, timer3 is switched off here so later code sees motion as finished.
             if (motion_time > maxWait)
             {
-                timer3.Enabled = false;
+                Invoke((MethodInvoker)delegate { timer3.Enabled = false; });
                 Console.WriteLine("MotionTime>MaxMotionTime");
                 Console.WriteLine("ReadTime disabled");
             }
@@ -84,8 +85,8 @@ namespace demo_form
             double sun_power = audioPower;
             Console.WriteLine("Finished with Sun");
 
-            sat_azi = Convert.ToDouble(textBox118.Text);
-            sat_ele = Convert.ToDouble(textBox119.Text);
+            sat_azi = Convert.ToDouble(Invoke(new Func<string>(() => textBox118.Text)));
+            sat_ele = Convert.ToDouble(Invoke(new Func<string>(() => textBox119.Text)));
             MessageBox.Show("COLD SKY:" + sat_azi.ToString() + " " + sat_ele.ToString());
             gotoazel(sat_azi, sat_ele);
              latest_time = TimeNowInSeconds();
@@ -102,7 +103,7 @@ namespace demo_form
             }
             if (motion_time > maxWait)
             {
-                timer3.Enabled = false;
+                Invoke((MethodInvoker)delegate { timer3.Enabled = false; });
                 Console.WriteLine("MotionTime>MaxMotionTime");
                 Console.WriteLine("ReadTime disabled");
             }
@@ -219,8 +220,8 @@ namespace demo_form
                 // 2^16 (65536) possible values of magnitude
                 float sample32 = sample / 32768f;
                 i = i + 1;
-                // Samples are stored until numbersamples is reached. The sample that arrives when
-                // i reaches numbersamples ends the frame and is not stored.
+                // Samples are stored from index 1 until numbersamples is reached. The sample that
+                // arrives when i reaches numbersamples ends the frame and is stored at index 0.
                 if (i < numbersamples)
                 {
                     samples[i] = sample32;
@@ -231,6 +232,11 @@ namespace demo_form
                 }
                 else
                 {
+                    samples[0] = sample32;
+                    if (samples[0] > maxSample)
+                    {
+                        maxSample = samples[0];
+                    }
                     i = 0;
                     frames = frames + 1;
                     // Power is 10·log10 of the mean square. A full-scale sine has a mean square of
@@ -277,6 +283,11 @@ namespace demo_form
             {
                 myVariables.waveIn.StartRecording();
                 Console.WriteLine("Started sound capture");
+            }
+            catch (NAudio.MmException ex)
+            {
+                // The sound card refused; a capture already running is no error.
+                print_message("Sound capture error: " + ex.Message);
             }
             catch { }
         }
@@ -536,8 +547,7 @@ namespace demo_form
                 double send_double = System.Convert.ToDouble(sendstring);
                 double send_double2 = System.Convert.ToDouble(sendstring2);
                 // Both positions are clamped to 0..99999 and then zero-padded to five characters.
-                // For example, 42 is sent as "x00042". Values above 9999 match none of the
-                // branches and keep the "00120" default. A fractional value such as 9.5 becomes
+                // For example, 42 is sent as "x00042". A fractional value such as 9.5 becomes
                 // "0009.5".
                 if (send_double > 99999)
                 {
@@ -574,6 +584,10 @@ namespace demo_form
                 {
                     sendazel = "0" + send_double.ToString();
                 }
+                if (send_double > 9999)
+                {
+                    sendazel = send_double.ToString();
+                }
                 // OK for TWO characters
                 if (send_double2 >= 0 && send_double2 <= 9)
                 {
@@ -590,6 +604,10 @@ namespace demo_form
                 if (send_double2 > 999 && send_double2 <= 9999)
                 {
                     sendazel2 = "0" + send_double2.ToString();
+                }
+                if (send_double2 > 9999)
+                {
+                    sendazel2 = send_double2.ToString();
                 }
                 if (port.IsOpen)
                 {
@@ -611,9 +629,10 @@ namespace demo_form
                 // Send c then read in azimuth
                 //as string
                 int chars = 0;
-                // The command is resent every 100 ms until any bytes arrive. There is no time
-                // limit, so a silent controller keeps the UI thread in this loop.
-                while (chars == 0)
+                int tries = 0;
+                // The command is resent every 100 ms until any bytes arrive, ten times at most,
+                // so a silent controller does not keep the UI thread in this loop.
+                while (chars == 0 && tries++ < 10)
                 {
                     port.DiscardOutBuffer();
                     port.Write("c" + "\r\n");
@@ -628,9 +647,10 @@ namespace demo_form
                 // Send e then read in ele
                 //as string
                 chars = 0;
+                tries = 0;
                 // The elevation query follows the same resend-until-reply rule as the azimuth
                 // query above.
-                while (chars == 0)
+                while (chars == 0 && tries++ < 10)
                 {
                     port.DiscardOutBuffer();
                     port.Write("e" + "\r\n");

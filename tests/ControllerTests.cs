@@ -190,6 +190,18 @@ namespace demo_form.Tests
                 string[] names = { "fast PWM az", "fast PWM el", "slow PWM az", "slow PWM el", "slow threshold az", "slow threshold el", "x az", "y el" };
                 for (int i = 0; i < names.Length; i++)
                     Assert.Contains("setting " + names[i] + " = " + (301 + i), sent);
+
+                // Five-digit counts and a zero threshold are sent as entered.
+                mark = App.Mark("emefun");
+                app.Type("textBox104", "12345");
+                app.Type("textBox103", "0");
+                app.Type("textBox135", "23456");
+                app.Click("button76");
+                app.Click("button102");
+                Assert.True(app.WaitFor(() => App.Sim("emefun", mark).Contains("setting y el"), 1000));
+                sent = App.Sim("emefun", mark);
+                foreach (string s in new[] { "slow threshold az = 12345", "slow threshold el = 0", "x az = 23456" })
+                    Assert.Contains("setting " + s, sent);
             });
         }
 
@@ -208,6 +220,16 @@ namespace demo_form.Tests
                 app.Click("button103");
                 Assert.Contains("AZIMUTH+" + az.ToString("00000"), app.Log);
                 Assert.Contains("ELEVATION=" + el.ToString("00000"), app.Log);
+            });
+
+            // A controller that stays silent leaves the readings as they were and the program free.
+            Run(With(EmeFun, "ControllerComPort " + App.Sims + "/pcr1000", "ANTENNA_CONTROLLER EME_FUN"), app =>
+            {
+                string[] before = { app.Text("textBox8"), app.Text("textBox9") };
+                app.Click("button35");
+                app.Click("button103");
+                Assert.Equal(before, new[] { app.Text("textBox8"), app.Text("textBox9") });
+                Assert.DoesNotContain("AZIMUTH+", app.Log);
             });
         }
 
