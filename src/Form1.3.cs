@@ -1301,7 +1301,7 @@ namespace demo_form
                 {
                     // Abort throws on a thread that was never started or is null; the exception is
                     // ignored so that leaving setup always finishes.
-                    a.Abort();
+                    sky_sweep_thread.Abort();
                 }
                 catch
                 { }

@@ -5,7 +5,7 @@ namespace demo_form
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		private void function_39(object sender, EventArgs e){
+		private void read_map65_log(object sender, EventArgs e){
 			try{
 				// The decoder log is copied to a local file and only the copy is read, so the
 				// decoder can keep writing to its own file while this runs.
@@ -97,10 +97,10 @@ namespace demo_form
 		}
 		
 		/// <summary>
-		/// Same pattern as function_39, but for the WSJT-X log, which is copied to ALL1.txt before
+		/// Same pattern as read_map65_log, but for the WSJT-X log, which is copied to ALL1.txt before
 		/// it is parsed.
 		/// </summary>
-		private void function_26(object sender,EventArgs e){
+		private void read_wsjtx_log(object sender,EventArgs e){
 			try{
 				string spectra_file=textBox33.Text;
 				System.IO.StreamReader sr= new System.IO.StreamReader(spectra_file);
@@ -162,7 +162,7 @@ namespace demo_form
 		/// 13400 and 5400. Unchecking restores 200 and 10, but button10 and button18 are not
 		/// re-enabled.
 		/// </summary>
-		private void check17(object sender, EventArgs e){
+		private void pulses_mode_changed(object sender, EventArgs e){
 			if (radioButton17.Checked){
 				button20.Enabled=false;
 				button21.Enabled=false;
@@ -194,22 +194,22 @@ namespace demo_form
 				
 			}
 		
-		private void lb1(object sender, EventArgs e){
+		private void preset1_label_changed(object sender, EventArgs e){
 			button20.Text=textBox111.Text;
 			}
-		private void lb2(object sender, EventArgs e){
+		private void preset2_label_changed(object sender, EventArgs e){
 			button21.Text=textBox110.Text;
 		}
-		private void lb3(object sender, EventArgs e){
+		private void preset3_label_changed(object sender, EventArgs e){
 			button22.Text=textBox109.Text;
 		}
-		private void lb4(object sender, EventArgs e){
+		private void preset4_label_changed(object sender, EventArgs e){
 			button25.Text=textBox108.Text;
 		}
-		private void lb5(object sender, EventArgs e){
+		private void preset5_label_changed(object sender, EventArgs e){
 			button24.Text=textBox107.Text;
 		}
-		private void lb6(object sender, EventArgs e){
+		private void preset6_label_changed(object sender, EventArgs e){
 			button23.Text=textBox106.Text;
 		}
 		
@@ -776,8 +776,8 @@ namespace demo_form
 			if (button80.Enabled){
 			 	StartCapture();
 				SKYSCAN=1;
-				a=sweepThread();
-				a.Start();
+				sky_sweep_thread=sweepThread();
+				sky_sweep_thread.Start();
 				button80.Enabled=false;
 				button84.Enabled=true;
 
@@ -872,8 +872,8 @@ namespace demo_form
 		while ((timer3.Enabled) && (TimeNowInSeconds()-tnow<=maxMotionTime)){System.Threading.Thread.Sleep(1000);}
 		System.Threading.Thread.Sleep((int)(2000.0*Math.Round((SamplesPerFrame/(11025.0)))));
 		skyfile.Write(System.DateTime.Now.Hour.ToString()+"\t"+System.DateTime.Now.Minute.ToString()+"\t"+System.DateTime.Now.Second.ToString()+"\t"+azeli.ToString()+"\t"+eleli.ToString()+"\t"+audioPower.ToString()+"\t"+(timer3.Enabled ? "NOTARRIVED" : "ARRIVED")+"\r\n");
-		// The sweep aborts its own thread through the field a.
-		a.Abort();
+		// The sweep aborts its own thread through the field sky_sweep_thread.
+		sky_sweep_thread.Abort();
 		}
 		
 		
@@ -901,9 +901,9 @@ namespace demo_form
 				if (radioButton14.Checked){
 				SKYSCAN=1;
 				StartCapture();
-				b=sunPowerThread();
+				sun_power_thread=sunPowerThread();
 				
-				b.Start();
+				sun_power_thread.Start();
 				button78.Enabled=false;
 				button99.Enabled=true;
 			}else{

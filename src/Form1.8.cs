@@ -118,7 +118,7 @@ namespace demo_form
             double result = sun_power - cold_sky_power;
             Console.WriteLine(result.ToString());
             MessageBox.Show(result.ToString(),"SUN NOISE/COLD SKY");
-            b.Abort();
+            sun_power_thread.Abort();
         
 
         }
@@ -132,7 +132,7 @@ namespace demo_form
         
         private void button84_Click(object sender, EventArgs e)
         {
-            a.Abort();
+            sky_sweep_thread.Abort();
             SKYSCAN = 0;
             button80.Enabled = true;
             button84.Enabled = false;
@@ -378,7 +378,7 @@ namespace demo_form
         private void button99_Click(object sender, EventArgs e)
         {
             // this kills the original thread used to control the motor so the program can run unattended
-            b.Abort();
+            sun_power_thread.Abort();
             button78.Enabled = true; // turn on movement when thread is aborted
             button99.Enabled = false;
             StopCapture();

@@ -16,7 +16,7 @@ namespace demo_form
 {
 	public partial class Form1 : Form
 	{
-		private System.Threading.Thread a;
+		private System.Threading.Thread sky_sweep_thread;
 		private global::System.Windows.Forms.DateTimePicker dateTimePicker1;
 		private global::System.Windows.Forms.CheckBox checkBox1;
 		private global::System.Windows.Forms.Timer timer1;
@@ -560,7 +560,7 @@ private string satname;
 		private int MOTIONCODE = 3;
 		private Boolean MOTIONINPROGRESS = false;
 		private Int32 GPSLOCKED = 1;
-		private global::System.Threading.Thread b;
+		private global::System.Threading.Thread sun_power_thread;
 		private double azskysweep_read = 0.0;
 		private double elskysweep_read = 0.0;
 		private double SKYSCAN = 0.0;

@@ -204,7 +204,7 @@ namespace demo_form.Tests
                 int playing = -1;
                 Play(app, Tone(0.01));
                 app.Click("button80");
-                System.Threading.Thread sweep = app.Get<System.Threading.Thread>("a");
+                System.Threading.Thread sweep = app.Get<System.Threading.Thread>("sky_sweep_thread");
                 // the sky has amplitude 0.5 / 2^k at grid point k, 0.01 elsewhere
                 app.WaitFor(() =>
                 {
