@@ -526,183 +526,179 @@ namespace demo_form
         private double[] moon()
         {
             // Placeholder values that are overwritten before return.
-            double[] numArray = new double[2];
-            numArray[0] = 1;
-            numArray[1] = 2;
+            double[] azel = new double[2];
+            azel[0] = 1;
+            azel[1] = 2;
             // The picker value is used as is, so its time is taken to be universal time. Local
             // time would shift the hour angle by the zone offset.
             DateTime now = this.dateTimePicker1.Value;
-            double num = Convert.ToInt16(now.Second);
-            double num2 = Convert.ToInt16(now.Minute);
-            double num3 = Convert.ToInt16(now.Hour);
-            double num4 = Convert.ToInt16(now.Day);
-            double num5 = Convert.ToInt16(now.Month);
-            double num6 = Convert.ToInt16(now.Year);
-            double num7 = Convert.ToDouble(this.textBox28.Text.Trim());
-            double num8 = Convert.ToDouble(this.textBox29.Text.Trim());
+            double second = now.Second;
+            double minute = now.Minute;
+            double hour = now.Hour;
+            double day = now.Day;
+            double month = now.Month;
+            double year = now.Year;
+            double latitude = Convert.ToDouble(this.textBox28.Text.Trim());
+            double longitude = Convert.ToDouble(this.textBox29.Text.Trim());
             // Time of day in decimal hours. For 13:30:36 that is 13 + 0.5 + 0.01 = 13.51.
-            double num9 = num3 + (num2 / 60.0) + (num / 3600.0);
+            double ut_hours = hour + (minute / 60.0) + (second / 3600.0);
             // Day count from the epoch the constants below use, plus the fraction of the current
             // day. For 2000-01-01 00:00:00: 367*2000 = 734000, 7*(2000+0)/4 = 3500, 275*1/9 = 30,
-            // so 734000 - 3500 + 30 + 1 - 730530 = 1, and num10 = 1.0. The (int) casts are needed:
-            // dropping any of them shifts the count by fractions of a day.
-            double num10 = (num9 / 24.0) + ((int)((367.0 * num6) - ((int)((7.0 * (num6 + ((int)((num5 + 9.0) / 12.0)))) / 4.0)) + (((int)((275.0 * num5) / 9.0)) + num4 - 730530.0)));
-            double d = 318.0634 + (0.1643573223 * num10);
+            // so 734000 - 3500 + 30 + 1 - 730530 = 1, and day_number = 1.0. The (int) casts are
+            // needed: dropping any of them shifts the count by fractions of a day.
+            double day_number = (ut_hours / 24.0) + ((int)((367.0 * year) - ((int)((7.0 * (year + ((int)((month + 9.0) / 12.0)))) / 4.0)) + (((int)((275.0 * month) / 9.0)) + day - 730530.0)));
+            double perigee_raw = 318.0634 + (0.1643573223 * day_number);
             // Reduces the angle to one turn. The (int) cast truncates toward zero, so a negative
             // angle stays negative (for example -30 rather than 330).
-            double num12 = d - (360 * ((int)(d / 360.0)));
-            // Orbit size expressed in Earth radii. The Moon distance num68 and the parallax on
-            // line 565 depend on this unit.
-            double num13 = 60.2666;
-            double num14 = 0.0549;
-            double num17 = 115.3654 + (13.0649929509 * num10);
-            double num18 = num17 - (360 * ((int)(num17 / 360.0)));
-            double num29 = 5.1454;
-            double num19 = 125.1228 - (0.0529538083 * num10);
-            double num22 = 3.141592653589793;
-            // First guess of the eccentric anomaly from the mean anomaly num18, in degrees.
-            double num20 = num18 + ((180.0 / num22) * num14 * Math.Sin((num18 * num22) / 180.0) * (1.0 + (num14 * Math.Cos((num18 * num22) / 180.0))));
+            double perigee = perigee_raw - (360 * ((int)(perigee_raw / 360.0)));
+            // Orbit size expressed in Earth radii. The Moon distance moon_distance and the parallax
+            // below depend on this unit.
+            double semi_major = 60.2666;
+            double ecc = 0.0549;
+            double anomaly_raw = 115.3654 + (13.0649929509 * day_number);
+            double mean_anomaly = anomaly_raw - (360 * ((int)(anomaly_raw / 360.0)));
+            double inclination = 5.1454;
+            double node = 125.1228 - (0.0529538083 * day_number);
+            // First guess of the eccentric anomaly from the mean anomaly, in degrees.
+            double ecc_anomaly0 = mean_anomaly + ((180.0 / Math.PI) * ecc * Math.Sin((mean_anomaly * Math.PI) / 180.0) * (1.0 + (ecc * Math.Cos((mean_anomaly * Math.PI) / 180.0))));
             // Two Newton steps refine the guess for E - e*sin(E) = M. With e = 0.0549 they are
             // enough. Removing one step leaves errors of a fraction of a degree.
-            double num21 = num20 - ((num20 - ((180.0 / num22) * num14 * Math.Sin((num20 * num22) / 180.0)) - num18) / (1.0 - (num14 * Math.Cos((num20 * num22) / 180.0))));
-            double num23 = num21 - ((num21 - ((180.0 / num22) * num14 * Math.Sin((num21 * num22) / 180.0)) - num18) / (1.0 - (num14 * Math.Cos((num21 * num22) / 180.0))));
+            double ecc_anomaly1 = ecc_anomaly0 - ((ecc_anomaly0 - ((180.0 / Math.PI) * ecc * Math.Sin((ecc_anomaly0 * Math.PI) / 180.0)) - mean_anomaly) / (1.0 - (ecc * Math.Cos((ecc_anomaly0 * Math.PI) / 180.0))));
+            double ecc_anomaly = ecc_anomaly1 - ((ecc_anomaly1 - ((180.0 / Math.PI) * ecc * Math.Sin((ecc_anomaly1 * Math.PI) / 180.0)) - mean_anomaly) / (1.0 - (ecc * Math.Cos((ecc_anomaly1 * Math.PI) / 180.0))));
             // In-plane position: x along the perigee direction, y at right angles to it, both in
             // Earth radii.
-            double num24 = num13 * (Math.Cos((num23 * num22) / 180.0) - num14);
-            double num25 = num13 * Math.Sqrt(1.0 - (num14 * num14)) * Math.Sin((num23 * num22) / 180.0);
-            double num26 = Math.Sqrt((num24 * num24) + (num25 * num25));
-            double num27 = (Math.Atan2(num25, num24) * 180.0) / num22;
-            // Rotates the in-plane position by the node num19, the argument num12 and the
-            // inclination num29 to get ecliptic x, y, z.
-            double num28 = num26 * ((Math.Cos((num19 * num22) / 180.0) * Math.Cos(((num27 + num12) * num22) / 180.0)) - (Math.Sin((num19 * num22) / 180.0) * Math.Sin(((num27 + num12) * num22) / 180.0) * Math.Cos((num29 * num22) / 180.0)));
-            double num30 = num26 * ((Math.Sin((num19 * num22) / 180.0) * Math.Cos(((num27 + num12) * num22) / 180.0)) + (Math.Cos((num19 * num22) / 180.0) * Math.Sin(((num27 + num12) * num22) / 180.0) * Math.Cos((num29 * num22) / 180.0)));
-            double num31 = num26 * Math.Sin(((num27 + num12) * num22) / 180.0) * Math.Sin((num29 * num22) / 180.0);
-            // Ecliptic longitude of the Moon, reduced to one turn. It may still be negative, as on
-            // line 492.
-            double num32 = ((Math.Atan2(num30, num28) * 180.0) / num22) - (360 * ((int)(((Math.Atan2(num30, num28) * 180.0) / num22) / 360.0)));
+            double xv = semi_major * (Math.Cos((ecc_anomaly * Math.PI) / 180.0) - ecc);
+            double yv = semi_major * Math.Sqrt(1.0 - (ecc * ecc)) * Math.Sin((ecc_anomaly * Math.PI) / 180.0);
+            double distance = Math.Sqrt((xv * xv) + (yv * yv));
+            double true_anomaly = (Math.Atan2(yv, xv) * 180.0) / Math.PI;
+            // Rotates the in-plane position by the node, the argument of perigee and the
+            // inclination to get ecliptic x, y, z.
+            double xh = distance * ((Math.Cos((node * Math.PI) / 180.0) * Math.Cos(((true_anomaly + perigee) * Math.PI) / 180.0)) - (Math.Sin((node * Math.PI) / 180.0) * Math.Sin(((true_anomaly + perigee) * Math.PI) / 180.0) * Math.Cos((inclination * Math.PI) / 180.0)));
+            double yh = distance * ((Math.Sin((node * Math.PI) / 180.0) * Math.Cos(((true_anomaly + perigee) * Math.PI) / 180.0)) + (Math.Cos((node * Math.PI) / 180.0) * Math.Sin(((true_anomaly + perigee) * Math.PI) / 180.0) * Math.Cos((inclination * Math.PI) / 180.0)));
+            double zh = distance * Math.Sin(((true_anomaly + perigee) * Math.PI) / 180.0) * Math.Sin((inclination * Math.PI) / 180.0);
+            // Ecliptic longitude of the Moon, reduced to one turn. It may still be negative, as
+            // perigee may.
+            double ecl_lon = ((Math.Atan2(yh, xh) * 180.0) / Math.PI) - (360 * ((int)(((Math.Atan2(yh, xh) * 180.0) / Math.PI) / 360.0)));
             // Ecliptic latitude, taken as 90 minus the angle from the ecliptic pole.
-            double num33 = 90.0 - ((Math.Atan2(num26, num31) * 180.0) / num22);
-            double num34 = num26;
+            double ecl_lat = 90.0 - ((Math.Atan2(distance, zh) * 180.0) / Math.PI);
             // Sun elements are needed here because the perturbation terms below use the Sun's mean
             // anomaly and mean longitude.
-            double num35 = 282.9404 + (4.70935E-05 * num10);
-            double num36 = 356.047 + (0.9856002585 * num10);
-            double num37 = num36 - (360 * ((int)(num36 / 360.0)));
-            double num38 = num35 + num37;
-            num38 -= 360 * ((int)(num38 / 360.0));
+            double sun_perihelion = 282.9404 + (4.70935E-05 * day_number);
+            double sun_anomaly_raw = 356.047 + (0.9856002585 * day_number);
+            double sun_anomaly = sun_anomaly_raw - (360 * ((int)(sun_anomaly_raw / 360.0)));
+            double sun_mean_lon = sun_perihelion + sun_anomaly;
+            sun_mean_lon -= 360 * ((int)(sun_mean_lon / 360.0));
             // Moon mean longitude = node + argument of perigee + mean anomaly.
-            double num39 = num19 + num12 + num18;
-            double num40 = num39 - (360 * ((int)(num39 / 360.0)));
-            double num41 = num37;
-            double num42 = num18;
-            // num43 is the mean elongation and num44 is the argument of latitude. Together with
-            // the anomalies num41 and num42, they are the arguments of the periodic corrections.
-            double num43 = num40 - num38;
-            double num44 = num40 - num19;
+            double mean_lon_raw = node + perigee + mean_anomaly;
+            double mean_lon = mean_lon_raw - (360 * ((int)(mean_lon_raw / 360.0)));
+            // elongation is the mean elongation and lat_argument is the argument of latitude.
+            // Together with the anomalies sun_anomaly and mean_anomaly, they are the arguments of
+            // the periodic corrections.
+            double elongation = mean_lon - sun_mean_lon;
+            double lat_argument = mean_lon - node;
             // Longitude corrections in degrees. The largest term is at most 1.274, so the sum
             // stays a few degrees at most.
-            double num45 = -1.274 * Math.Sin(((num42 - (2.0 * num43)) * num22) / 180.0);
-            double num46 = 0.658 * Math.Sin(((2.0 * num43) * num22) / 180.0);
-            double num47 = -0.186 * Math.Sin((num41 * num22) / 180.0);
-            double num48 = -0.059 * Math.Sin((((2.0 * num42) - (2.0 * num43)) * num22) / 180.0);
-            double num49 = -0.057 * Math.Sin((((num42 - (2.0 * num43)) + num41) * num22) / 180.0);
-            double num50 = 0.053 * Math.Sin(((num42 + (2.0 * num43)) * num22) / 180.0);
-            double num51 = 0.046 * Math.Sin((((2.0 * num43) - num41) * num22) / 180.0);
-            double num52 = 0.041 * Math.Sin(((num42 - num41) * num22) / 180.0);
-            double num53 = -0.035 * Math.Sin((num43 * num22) / 180.0);
-            double num54 = -0.031 * Math.Sin(((num42 + num41) * num22) / 180.0);
-            double num55 = -0.015 * Math.Sin((((2.0 * num44) - (2.0 * num43)) * num22) / 180.0);
-            double num56 = 0.011 * Math.Sin(((num42 - (4.0 * num43)) * num22) / 180.0);
-            double num57 = num45 + num46 + num47 + num48 + num49 + num50 + num51 + num52 + num53 + num54 + num55 + num56;
-            double num58 = num32 + num57;
+            double lon_term1 = -1.274 * Math.Sin(((mean_anomaly - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lon_term2 = 0.658 * Math.Sin(((2.0 * elongation) * Math.PI) / 180.0);
+            double lon_term3 = -0.186 * Math.Sin((sun_anomaly * Math.PI) / 180.0);
+            double lon_term4 = -0.059 * Math.Sin((((2.0 * mean_anomaly) - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lon_term5 = -0.057 * Math.Sin((((mean_anomaly - (2.0 * elongation)) + sun_anomaly) * Math.PI) / 180.0);
+            double lon_term6 = 0.053 * Math.Sin(((mean_anomaly + (2.0 * elongation)) * Math.PI) / 180.0);
+            double lon_term7 = 0.046 * Math.Sin((((2.0 * elongation) - sun_anomaly) * Math.PI) / 180.0);
+            double lon_term8 = 0.041 * Math.Sin(((mean_anomaly - sun_anomaly) * Math.PI) / 180.0);
+            double lon_term9 = -0.035 * Math.Sin((elongation * Math.PI) / 180.0);
+            double lon_term10 = -0.031 * Math.Sin(((mean_anomaly + sun_anomaly) * Math.PI) / 180.0);
+            double lon_term11 = -0.015 * Math.Sin((((2.0 * lat_argument) - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lon_term12 = 0.011 * Math.Sin(((mean_anomaly - (4.0 * elongation)) * Math.PI) / 180.0);
+            double lon_correction = lon_term1 + lon_term2 + lon_term3 + lon_term4 + lon_term5 + lon_term6 + lon_term7 + lon_term8 + lon_term9 + lon_term10 + lon_term11 + lon_term12;
+            double lon = ecl_lon + lon_correction;
             // Latitude corrections in degrees.
-            double num59 = -0.173 * Math.Sin(((num44 - (2.0 * num43)) * num22) / 180.0);
-            double num60 = -0.055 * Math.Sin((((num42 - num44) - (2.0 * num43)) * num22) / 180.0);
-            double num61 = -0.046 * Math.Sin((((num42 + num44) - (2.0 * num43)) * num22) / 180.0);
-            double num62 = 0.033 * Math.Sin(((num44 + (2.0 * num43)) * num22) / 180.0);
-            double num63 = 0.017 * Math.Sin((((2.0 * num42) + num44) * num22) / 180.0);
-            double num64 = num59 + num60 + num61 + num62 + num63;
-            double num65 = num33 + num64;
-            // Distance corrections in Earth radii. They change num68 by about one radius at most.
-            double num66 = -0.58 * Math.Cos(((num42 - (2.0 * num43)) * num22) / 180.0);
-            double num67 = -0.46 * Math.Cos(((2.0 * num43) * num22) / 180.0);
-            double num68 = num34 + num66 + num67;
-            double num69 = 6371009.0;
-            double num70 = num69 * num68;
-            double num71 = num68 * Math.Cos((num58 * num22) / 180.0);
-            double num72 = num68 * Math.Sin((num58 * num22) / 180.0);
-            double num73 = num68 * Math.Sin((num65 * num22) / 180.0);
-            double num74 = num71;
+            double lat_term1 = -0.173 * Math.Sin(((lat_argument - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lat_term2 = -0.055 * Math.Sin((((mean_anomaly - lat_argument) - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lat_term3 = -0.046 * Math.Sin((((mean_anomaly + lat_argument) - (2.0 * elongation)) * Math.PI) / 180.0);
+            double lat_term4 = 0.033 * Math.Sin(((lat_argument + (2.0 * elongation)) * Math.PI) / 180.0);
+            double lat_term5 = 0.017 * Math.Sin((((2.0 * mean_anomaly) + lat_argument) * Math.PI) / 180.0);
+            double lat_correction = lat_term1 + lat_term2 + lat_term3 + lat_term4 + lat_term5;
+            double lat = ecl_lat + lat_correction;
+            // Distance corrections in Earth radii. They change moon_distance by about one radius at
+            // most.
+            double dist_term1 = -0.58 * Math.Cos(((mean_anomaly - (2.0 * elongation)) * Math.PI) / 180.0);
+            double dist_term2 = -0.46 * Math.Cos(((2.0 * elongation) * Math.PI) / 180.0);
+            double moon_distance = distance + dist_term1 + dist_term2;
+            double earth_radius = 6371009.0;
+            double distance_m = earth_radius * moon_distance;
+            double xg = moon_distance * Math.Cos((lon * Math.PI) / 180.0);
+            double yg = moon_distance * Math.Sin((lon * Math.PI) / 180.0);
+            double zg = moon_distance * Math.Sin((lat * Math.PI) / 180.0);
             // Tilts ecliptic coordinates into equatorial ones with a fixed obliquity of 23.4406
             // degrees.
-            double num75 = (num72 * Math.Cos((23.4406 * num22) / 180.0)) - (num73 * Math.Sin((23.4406 * num22) / 180.0));
-            double num76 = (num72 * Math.Sin((23.4406 * num22) / 180.0)) + (num73 * Math.Cos((23.4406 * num22) / 180.0));
-            double num77 = Math.Sqrt((num74 * num74) + (num75 * num75) + (num76 * num76));
+            double ye = (yg * Math.Cos((23.4406 * Math.PI) / 180.0)) - (zg * Math.Sin((23.4406 * Math.PI) / 180.0));
+            double ze = (yg * Math.Sin((23.4406 * Math.PI) / 180.0)) + (zg * Math.Cos((23.4406 * Math.PI) / 180.0));
+            double equ_distance = Math.Sqrt((xg * xg) + (ye * ye) + (ze * ze));
             // Right ascension in degrees, from -180 to 180. It is converted to hours only where it
-            // is subtracted on line 568.
-            double num78 = (Math.Atan2(num75, num74) * 180.0) / num22;
-            double num79 = (Math.Asin(num76 / num77) * 180.0) / num22;
+            // is subtracted from the sidereal time for the hour angle.
+            double ra = (Math.Atan2(ye, xg) * 180.0) / Math.PI;
+            double dec = (Math.Asin(ze / equ_distance) * 180.0) / Math.PI;
             // Sidereal time in hours: Sun mean longitude plus 180, in hours, plus universal time,
             // plus east longitude divided by 15. East longitude must therefore be entered as
             // positive.
-            double num80 = (num38 + 180.0) / 15.0;
-            double num81 = num80 + num9 + (num8 / 15.0);
+            double sidereal0 = (sun_mean_lon + 180.0) / 15.0;
+            double sidereal = sidereal0 + ut_hours + (longitude / 15.0);
             // Only one wrap is done, so the value can stay above 24 or go below 0. The cos and sin
             // of the hour angle are unaffected, because any error is a whole multiple of 360
             // degrees.
-            if (num81 > 24.0)
+            if (sidereal > 24.0)
             {
-                num81 -= 24.0;
+                sidereal -= 24.0;
             }
             // Horizontal parallax. With the Moon at about 60 Earth radii this is asin(1/60), about
             // 0.95 degrees. Without it the position would be geocentric instead of topocentric.
-            double num82 = (Math.Asin(1.0 / num68) * 180.0) / num22;
+            double parallax = (Math.Asin(1.0 / moon_distance) * 180.0) / Math.PI;
             // Geocentric latitude, about 0.19 degrees below geographic latitude at 45 degrees. The
             // parallax is applied from the Earth's centre, so it needs this latitude.
-            double num83 = num7 - (0.1924 * Math.Sin(((2.0 * num7) * num22) / 180.0));
+            double geo_lat = latitude - (0.1924 * Math.Sin(((2.0 * latitude) * Math.PI) / 180.0));
             // Distance of the station from the Earth's centre in Earth radii: 1.0 at the equator
             // and 0.99666 at the poles.
-            double num84 = 0.99833 + (0.00167 * Math.Cos(((2.0 * num7) * num22) / 180.0));
+            double rho = 0.99833 + (0.00167 * Math.Cos(((2.0 * latitude) * Math.PI) / 180.0));
             // Hour angle of the Moon in degrees.
-            double num85 = (num81 - (num78 / 15.0)) * 15.0;
+            double hour_angle = (sidereal - (ra / 15.0)) * 15.0;
             // Auxiliary angle for the latitude parallax. It can become very large if the hour
             // angle nears 90 degrees, because cos goes to zero.
-            double num86 = (Math.Atan(Math.Tan((num83 * num22) / 180.0) / Math.Cos((num85 * num22) / 180.0)) * 180.0) / num22;
-            double num87 = (num82 * num84 * Math.Cos((num83 * num22) / 180.0) * Math.Sin((num85 * num22) / 180.0)) / Math.Cos((num79 * num22) / 180.0);
-            double num88 = (num82 * num84 * Math.Sin((num83 * num22) / 180.0) * Math.Sin(((num86 * num22) / 180.0) - ((num79 * num22) / 180.0))) / Math.Sin((num86 * num22) / 180.0);
+            double aux_angle = (Math.Atan(Math.Tan((geo_lat * Math.PI) / 180.0) / Math.Cos((hour_angle * Math.PI) / 180.0)) * 180.0) / Math.PI;
+            double ra_shift = (parallax * rho * Math.Cos((geo_lat * Math.PI) / 180.0) * Math.Sin((hour_angle * Math.PI) / 180.0)) / Math.Cos((dec * Math.PI) / 180.0);
+            double dec_shift = (parallax * rho * Math.Sin((geo_lat * Math.PI) / 180.0) * Math.Sin(((aux_angle * Math.PI) / 180.0) - ((dec * Math.PI) / 180.0))) / Math.Sin((aux_angle * Math.PI) / 180.0);
             // Topocentric right ascension, brought into 0 to 360. A negative value gets one extra
             // turn added, so -10 becomes 350.
-            double num89 = num78 - num87;
-            if (num89 < 0.0)
+            double topo_ra = ra - ra_shift;
+            if (topo_ra < 0.0)
             {
-                num89 = (num78 - num87) - (360 * (((int)((num78 - num87) / 360.0)) - 1));
+                topo_ra = (ra - ra_shift) - (360 * (((int)((ra - ra_shift) / 360.0)) - 1));
             }
             else
             {
-                num89 = (num78 - num87) - (360 * ((int)((num78 - num87) / 360.0)));
+                topo_ra = (ra - ra_shift) - (360 * ((int)((ra - ra_shift) / 360.0)));
             }
-            double num90 = num79 - num88;
+            double topo_dec = dec - dec_shift;
             // Topocentric hour angle in degrees.
-            double num91 = ((num81 - (num89 / 15.0)) * 15.0) - (360 * ((int)(((num81 - (num89 / 15.0)) * 15.0) / 360.0)));
+            double topo_hour_angle = ((sidereal - (topo_ra / 15.0)) * 15.0) - (360 * ((int)(((sidereal - (topo_ra / 15.0)) * 15.0) / 360.0)));
             // Unit vector in the equatorial frame, pointing from the hour angle and declination.
-            double num92 = Math.Cos((num91 * num22) / 180.0) * Math.Cos((num90 * num22) / 180.0);
-            double num93 = Math.Sin((num91 * num22) / 180.0) * Math.Cos((num90 * num22) / 180.0);
-            double num94 = Math.Sin((num90 * num22) / 180.0);
-            // Rotation into the horizon frame by the station latitude num7. tU is the
-            // south-pointing component and V is the zenith component.
-            double tU = (num92 * Math.Sin((num7 * num22) / 180.0)) - (num94 * Math.Cos((num7 * num22) / 180.0));
-            double z4 = num93;
-            double V = (num92 * Math.Cos((num7 * num22) / 180.0)) + (num94 * Math.Sin((num7 * num22) / 180.0));
+            double x = Math.Cos((topo_hour_angle * Math.PI) / 180.0) * Math.Cos((topo_dec * Math.PI) / 180.0);
+            double y = Math.Sin((topo_hour_angle * Math.PI) / 180.0) * Math.Cos((topo_dec * Math.PI) / 180.0);
+            double z = Math.Sin((topo_dec * Math.PI) / 180.0);
+            // Rotation into the horizon frame by the station latitude. x_hor is the south-pointing
+            // component and z_hor is the zenith component.
+            double x_hor = (x * Math.Sin((latitude * Math.PI) / 180.0)) - (z * Math.Cos((latitude * Math.PI) / 180.0));
+            double z_hor = (x * Math.Cos((latitude * Math.PI) / 180.0)) + (z * Math.Sin((latitude * Math.PI) / 180.0));
             // Atan2 measures from south, so adding 180 gives an azimuth from north, clockwise,
             // from 0 to 360.
-            double num120 = 180.0 + (180.0 / num22) * Math.Atan2(z4, tU);
+            double azimuth = 180.0 + (180.0 / Math.PI) * Math.Atan2(y, x_hor);
             // Elevation in degrees. A negative value means the Moon is below the horizon.
-            double num121 = Math.Asin(V) * 180.0 / num22;
+            double elevation = Math.Asin(z_hor) * 180.0 / Math.PI;
 
             // Index 0 is azimuth and index 1 is elevation. The caller relies on this order.
-            numArray[0] = num120;
-            numArray[1] = num121;
-            return numArray;
+            azel[0] = azimuth;
+            azel[1] = elevation;
+            return azel;
         }
 
         /// <summary>
@@ -712,70 +708,67 @@ namespace demo_form
         /// </summary>
         private double[] sun()
         {
-            double[] numArray = new double[2];
+            double[] azel = new double[2];
             DateTime now = this.dateTimePicker1.Value;
-            double num = Convert.ToInt16(now.Second);
-            double num2 = Convert.ToInt16(now.Minute);
-            double num3 = Convert.ToInt16(now.Hour);
-            double num4 = Convert.ToInt16(now.Day);
-            double num5 = Convert.ToInt16(now.Month);
-            double num6 = Convert.ToInt16(now.Year);
-            double num7 = Convert.ToDouble(this.textBox28.Text.Trim());
-            double num8 = Convert.ToDouble(this.textBox29.Text.Trim());
-            double num9 = num3 + (num2 / 60.0) + (num / 3600.0);
-            double num10 = (num9 / 24.0) + ((int)((367.0 * num6) - ((int)((7.0 * (num6 + ((int)((num5 + 9.0) / 12.0)))) / 4.0)) + (((int)((275.0 * num5) / 9.0)) + num4 - 730530.0)));
-            double num11 = 282.9404 + (4.70935E-05 * num10);
+            double second = now.Second;
+            double minute = now.Minute;
+            double hour = now.Hour;
+            double day = now.Day;
+            double month = now.Month;
+            double year = now.Year;
+            double latitude = Convert.ToDouble(this.textBox28.Text.Trim());
+            double longitude = Convert.ToDouble(this.textBox29.Text.Trim());
+            double ut_hours = hour + (minute / 60.0) + (second / 3600.0);
+            double day_number = (ut_hours / 24.0) + ((int)((367.0 * year) - ((int)((7.0 * (year + ((int)((month + 9.0) / 12.0)))) / 4.0)) + (((int)((275.0 * month) / 9.0)) + day - 730530.0)));
+            double perihelion = 282.9404 + (4.70935E-05 * day_number);
             // Sun distance taken as one unit. The unit cancels out, since only directions are
             // used.
-            double num12 = 1;
-            double num13 = 0.016709 - (1.151E-09 * num10);
-            double num14 = 356.047 + (0.9856002585 * num10);
-            double num15 = num14 - (360 * ((int)(num14 / 360.0)));
-            double num16 = 23.4393 - (3.563E-07 * num10);
-            double num17 = num11 + num15;
-            double num18 = num17 - (360 * ((int)(num17 / 360.0)));
-            double num19 = 3.141592653589793;
+            double distance = 1;
+            double ecc = 0.016709 - (1.151E-09 * day_number);
+            double anomaly_raw = 356.047 + (0.9856002585 * day_number);
+            double mean_anomaly = anomaly_raw - (360 * ((int)(anomaly_raw / 360.0)));
+            double obliquity = 23.4393 - (3.563E-07 * day_number);
+            double mean_lon_raw = perihelion + mean_anomaly;
+            double mean_lon = mean_lon_raw - (360 * ((int)(mean_lon_raw / 360.0)));
             // One-step eccentric anomaly approximation. With e = 0.0167 no Newton iteration is
             // needed.
-            double num20 = num15 + (((180.0 / num19) * num13) * (Math.Sin((num15 * num19) / 180.0) * (1.0 + (num13 * Math.Cos((num15 * num19) / 180.0)))));
-            double num21 = Math.Cos((num20 * num19) / 180.0) - num13;
-            double num22 = Math.Sin((num20 * num19) / 180.0) * Math.Sqrt(1.0 - (num13 * num13));
-            double num23 = Math.Sqrt((num21 * num21) + (num22 * num22));
-            double num24 = (Math.Atan2(num22, num21) * 180.0) / num19;
+            double ecc_anomaly = mean_anomaly + (((180.0 / Math.PI) * ecc) * (Math.Sin((mean_anomaly * Math.PI) / 180.0) * (1.0 + (ecc * Math.Cos((mean_anomaly * Math.PI) / 180.0)))));
+            double x = Math.Cos((ecc_anomaly * Math.PI) / 180.0) - ecc;
+            double y = Math.Sin((ecc_anomaly * Math.PI) / 180.0) * Math.Sqrt(1.0 - (ecc * ecc));
+            double r = Math.Sqrt((x * x) + (y * y));
+            double true_anomaly = (Math.Atan2(y, x) * 180.0) / Math.PI;
             // True longitude = true anomaly + perihelion argument, reduced to one turn.
-            double num25 = (num24 + num11) - (360 * ((int)((num24 + num11) / 360.0)));
-            num21 = num23 * Math.Cos((num25 * num19) / 180.0);
-            num22 = num23 * Math.Sin((num25 * num19) / 180.0);
-            double num26 = 0.0;
-            double num27 = num21;
-            double num28 = num22 * Math.Cos((23.4406 * num19) / 180.0);
-            double num29 = num22 * Math.Sin((23.4406 * num19) / 180.0);
-            // Declination in degrees. Dividing by num23 normalises the vector.
-            double num30 = (Math.Asin(num29 / num23) * 180.0) / num19;
+            double true_lon = (true_anomaly + perihelion) - (360 * ((int)((true_anomaly + perihelion) / 360.0)));
+            x = r * Math.Cos((true_lon * Math.PI) / 180.0);
+            y = r * Math.Sin((true_lon * Math.PI) / 180.0);
+            double z = 0.0;
+            double y_equ = y * Math.Cos((23.4406 * Math.PI) / 180.0);
+            double z_equ = y * Math.Sin((23.4406 * Math.PI) / 180.0);
+            // Declination in degrees. Dividing by r normalises the vector.
+            double dec = (Math.Asin(z_equ / r) * 180.0) / Math.PI;
             // Right ascension is expressed in hours here, unlike in the moon method, because it is
             // subtracted from sidereal time in hours.
-            double num31 = (Math.Atan2(num28, num27) * (180.0 / num19)) / 15.0;
-            double num32 = (num18 + 180.0) / 15.0;
-            double num33 = num32 + num9 + (num8 / 15.0);
+            double ra_hours = (Math.Atan2(y_equ, x) * (180.0 / Math.PI)) / 15.0;
+            double sidereal0 = (mean_lon + 180.0) / 15.0;
+            double sidereal = sidereal0 + ut_hours + (longitude / 15.0);
             // Single wrap, as in the moon method. The hour angle is still correct modulo 360.
-            if (num33 > 24.0)
+            if (sidereal > 24.0)
             {
-                num33 -= 24.0;
+                sidereal -= 24.0;
             }
-            double num36 = (num33 - (num31)) * 15.0;
-            num21 = Math.Cos((num36 * num19) / 180.0) * Math.Cos((num30 * num19) / 180.0);
-            num22 = Math.Sin((num36 * num19) / 180.0) * Math.Cos((num30 * num19) / 180.0);
-            num26 = Math.Sin((num30 * num19) / 180.0);
-            double num37 = (num21 * Math.Sin((num7 * num19) / 180.0)) - (num26 * Math.Cos((num7 * num19) / 180.0));
-            double num38 = num22;
-            double num39 = (num21 * Math.Cos((num7 * num19) / 180.0)) + (num26 * Math.Sin((num7 * num19) / 180.0));
+            double hour_angle = (sidereal - (ra_hours)) * 15.0;
+            x = Math.Cos((hour_angle * Math.PI) / 180.0) * Math.Cos((dec * Math.PI) / 180.0);
+            y = Math.Sin((hour_angle * Math.PI) / 180.0) * Math.Cos((dec * Math.PI) / 180.0);
+            z = Math.Sin((dec * Math.PI) / 180.0);
+            double x_hor = (x * Math.Sin((latitude * Math.PI) / 180.0)) - (z * Math.Cos((latitude * Math.PI) / 180.0));
+            double z_hor = (x * Math.Cos((latitude * Math.PI) / 180.0)) + (z * Math.Sin((latitude * Math.PI) / 180.0));
             // Azimuth from north, from 0 to 360, and elevation in degrees. The order matches the
             // moon method.
-            double num40 = 180.0 + (180.0 / num19) * Math.Atan2(num38, num37);
-            double num41 = Math.Asin(num39) * 180.0 / num19;
-            numArray[0] = num40;
-            numArray[1] = num41;
-            return numArray;
+            double azimuth = 180.0 + (180.0 / Math.PI) * Math.Atan2(y, x_hor);
+            double elevation = Math.Asin(z_hor) * 180.0 / Math.PI;
+            azel[0] = azimuth;
+            azel[1] = elevation;
+            return azel;
         }
 
 
