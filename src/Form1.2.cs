@@ -74,25 +74,25 @@ namespace demo_form
                     textBox45.Text = reader3.ReadLine().Replace("Preset6Az ", "").Trim();
                     textBox44.Text = reader3.ReadLine().Replace("Preset6El ", "").Trim();
 
-                    string s1 = reader3.ReadLine().Replace("TRACKAZ_FLAG ", "").Trim();
-                    string s2 = reader3.ReadLine().Replace("TRACKEL_FLAG ", "").Trim();
+                    string track_az = reader3.ReadLine().Replace("TRACKAZ_FLAG ", "").Trim();
+                    string track_el = reader3.ReadLine().Replace("TRACKEL_FLAG ", "").Trim();
 
                     // Only the exact text "1" turns tracking on. Any other value turns it off.
-                    if (s1 == "1")
+                    if (track_az == "1")
                         TRACKNOW.Checked = true;
                     else
                         TRACKNOW.Checked = false;
-                    if (s2 == "1")
+                    if (track_el == "1")
                         TRACKELNOW.Checked = true;
                     else
                         TRACKELNOW.Checked = false;
 
-                    // Held until line 112, after the satellite group has been set. Convert.ToInt16
-                    // throws on an empty value or one out of range.
+                    // Held until listBox1.SelectedIndex is set below, after the satellite group has
+                    // been set. Convert.ToInt16 throws on an empty value or one out of range.
                     short idx = Convert.ToInt16(reader3.ReadLine().Replace("SelectedSatelliteIndex ", "").Trim());
 
                     // Read only to keep the line position. The RealTime checkbox is not restored.
-                    string str6 = reader3.ReadLine().Replace("RealTime ", "").Trim();
+                    string realtime = reader3.ReadLine().Replace("RealTime ", "").Trim();
 
                     textBox47.Text = reader3.ReadLine().Replace("AzOffset ", "").Trim();
                     textBox48.Text = reader3.ReadLine().Replace("ElOffset ", "").Trim();
@@ -314,7 +314,6 @@ namespace demo_form
         private void save_profile()
         {
             string output_file = Environment.CurrentDirectory + "\\init.txt";
-            bool flag = true;
 
             using (StreamWriter writer3 = File.CreateText(output_file))
             {
@@ -345,31 +344,31 @@ namespace demo_form
                 writer3.WriteLine("Preset6Az " + textBox45.Text.Trim());
                 writer3.WriteLine("Preset6El " + textBox44.Text.Trim());
 
-                string s1 = "0";
-                string s2 = "0";
+                string track_az = "0";
+                string track_el = "0";
                 if (TRACKNOW.Checked)
-                    s1 = "1";
+                    track_az = "1";
                 else
-                    s1 = "0";
+                    track_az = "0";
 
-                writer3.WriteLine("TRACKAZ_FLAG " + s1);
+                writer3.WriteLine("TRACKAZ_FLAG " + track_az);
 
                 if (TRACKELNOW.Checked)
-                    s2 = "1";
+                    track_el = "1";
                 else
-                    s2 = "0";
+                    track_el = "0";
 
-                writer3.WriteLine("TRACKEL_FLAG " + s2);
+                writer3.WriteLine("TRACKEL_FLAG " + track_el);
 
                 // May write -1 when nothing is selected.
                 writer3.WriteLine("SelectedSatelliteIndex " + Convert.ToString(listBox1.SelectedIndex));
 
-                string str6 = "0";
+                string realtime = "0";
                 if (checkBox1.Checked)
-                    str6 = "1";
+                    realtime = "1";
                 else
-                    str6 = "0";
-                writer3.WriteLine("RealTime " + str6);
+                    realtime = "0";
+                writer3.WriteLine("RealTime " + realtime);
 
                 // offset
                 writer3.WriteLine("AzOffset " + textBox47.Text.Trim());

@@ -235,7 +235,6 @@ namespace demo_form
                         else
                         {
                             textBox47.Text = "0";
-                            double elpul = el_pul_per_DEG;
                             textBox48.Text = "0";
 
                             // Preset pulses = degrees * pulses/deg, with no offset. Example: 180
@@ -379,11 +378,11 @@ namespace demo_form
                     //offsets
                     double azoffset = 0.0;
                     double eloffset = 0.0;
-                    string aol = textBox47.Text.Trim();
-                    string aou = textBox48.Text.Trim();
+                    string az_offset_text = textBox47.Text.Trim();
+                    string el_offset_text = textBox48.Text.Trim();
                     double number;
 
-                    var tryParse2 = Double.TryParse(aol, out number);
+                    var tryParse2 = Double.TryParse(az_offset_text, out number);
                     if (tryParse2)
                     {
                         azoffset = Convert.ToDouble(textBox47.Text.Trim());
@@ -392,7 +391,7 @@ namespace demo_form
                     {
                         azoffset = 0.0;
                     }
-                    var tryParse3 = Double.TryParse(aou, out number);
+                    var tryParse3 = Double.TryParse(el_offset_text, out number);
                     if (tryParse3)
                     {
                         eloffset = Convert.ToDouble(textBox48.Text.Trim());
@@ -434,25 +433,25 @@ namespace demo_form
                     double deltaEl = Math.Abs(el1 - el);
                     double azaccuracy = Convert.ToDouble(textBox61.Text);
                     double elaccuracy = Convert.ToDouble(textBox62.Text);
-                    int reader = 0;
-                    int reader1 = 0;
+                    int az_needs_move = 0;
+                    int el_needs_move = 0;
                     if (deltaAz >= azaccuracy)
                     {
-                        reader = 1;
+                        az_needs_move = 1;
                     }
                     else
                     {
-                        reader = 0;
+                        az_needs_move = 0;
                     }
                     if (deltaEl >= elaccuracy)
                     {
-                        reader1 = 1;
+                        el_needs_move = 1;
                     }
                     else
                     {
-                        reader1 = 0;
+                        el_needs_move = 0;
                     }
-                    int reader11 = reader + reader1;
+                    int axes_to_move = az_needs_move + el_needs_move;
                     // Targets are clamped to the limits before sending; the offsets are added
                     // afterwards, so the sent position can go past the limits by up to 90 deg.
                     if (az1 > azmax)
@@ -476,7 +475,7 @@ namespace demo_form
                         el1 = elmin;
                         print_message("Antenna at Down limit");
                     }
-                    if (reader11 >= 1)
+                    if (axes_to_move >= 1)
                     {
                         az_deg_auto_target = az1;
                         el_deg_auto_target = el1;
@@ -521,8 +520,8 @@ namespace demo_form
                         double elmax = Convert.ToDouble(textBox24.Text.Trim());
                         double elmin = Convert.ToDouble(textBox25.Text.Trim());
 
-                        int azimuth = 0;
-                        int elevation = 0;
+                        int az_pulses = 0;
+                        int el_pulses = 0;
                         double deg1Az = Convert.ToDouble(textBox46.Text.Trim());
                         double deg1El = Convert.ToDouble(textBox56.Text.Trim());
 
@@ -534,36 +533,36 @@ namespace demo_form
                         //trackELNOW elevation
                         //calculate deltaAZ and deltaEl
                         //calculate aziumuth of target 
-                        int c7 = 0;
-                        int c8 = 0;
-                        int TRACKNOW1 = 0;
-                        int TRACKELNOW1 = 0;
+                        int move_az = 0;
+                        int move_el = 0;
+                        int az_in_limits = 0;
+                        int el_in_limits = 0;
                         // An out-of-range axis is only left out of the move; the other axis can
                         // still move.
                         if (((deg1Az < azhome) || (deg1Az > azmax)) & (TRACKNOW.Checked))
                         {
                             print_message("Out of Left/Right limits");
                             //move az out of limits
-                            TRACKNOW1 = 0;
+                            az_in_limits = 0;
                         }
                         else
                         {
-                            TRACKNOW1 = 1;
+                            az_in_limits = 1;
                         }
 
                         if (((deg1El < elmin) || (deg1El > elmax)) & (TRACKELNOW.Checked))
                         {
                             print_message("Out of Up/Down limits");
-                            TRACKELNOW1 = 0;
+                            el_in_limits = 0;
                         }
                         else
                         {
-                            TRACKELNOW1 = 1;
+                            el_in_limits = 1;
                         }//END LIMITS
 
                         // When neither axis is checked, the earlier branch returns first, so
                         // reaching this point means both checked axes are out of limits.
-                        if (((TRACKNOW1 == 0) && (TRACKELNOW1 == 0)))
+                        if (((az_in_limits == 0) && (el_in_limits == 0)))
                         {
                             timer2.Enabled = false;//disable  tracktimer
                             timer3.Enabled = false;//disable  readtimer
@@ -576,11 +575,11 @@ namespace demo_form
                         {
                             MOTIONINPROGRESS = true;
                             //calculate az pulses here
-                            azimuth = (int)(0.0 + ((az_offset + deg1Az) - 0.0) * (azpul));
+                            az_pulses = (int)(0.0 + ((az_offset + deg1Az) - 0.0) * (azpul));
                             //calculate El pulses here
-                            elevation = (int)(0.0 + ((el_offset + deg1El) - 0.0) * (elpul));
-                            String pulaz = Convert.ToString(azimuth);
-                            String pulel = Convert.ToString(elevation);
+                            el_pulses = (int)(0.0 + ((el_offset + deg1El) - 0.0) * (elpul));
+                            String pulaz = Convert.ToString(az_pulses);
+                            String pulel = Convert.ToString(el_pulses);
                             pulaz = Convert_to_5_digits(pulaz);
                             pulel = Convert_to_5_digits(pulel);
                             // The current counters are read into textBox8/9 first, because the
@@ -588,27 +587,27 @@ namespace demo_form
                             read_PIC_pulses();
                             int azpresent = Convert.ToInt32(textBox8.Text);
                             int elpresent = Convert.ToInt32(textBox9.Text);
-                            int azdelta = Math.Abs(azimuth - azpresent);
-                            int eldelta = Math.Abs(elevation - elpresent);
+                            int azdelta = Math.Abs(az_pulses - azpresent);
+                            int eldelta = Math.Abs(el_pulses - elpresent);
                             // The accuracy boxes are in pulses and are parsed as Int16, so values
                             // above 32767 throw.
                             int azaccu = Convert.ToInt16(textBox18.Text);
                             int elaccu = Convert.ToInt16(textBox12.Text);
-                            if ((azdelta >= azaccu) && (TRACKNOW1 == 1))
+                            if ((azdelta >= azaccu) && (az_in_limits == 1))
                             {
-                                c7 = 1;
+                                move_az = 1;
                             }
                             else
                             {
-                                c7 = 0;
+                                move_az = 0;
                             }
-                            if ((eldelta >= elaccu) && (TRACKELNOW1 == 1))
+                            if ((eldelta >= elaccu) && (el_in_limits == 1))
                             {
-                                c8 = 1;
+                                move_el = 1;
                             }
                             else
                             {
-                                c8 = 0;
+                                move_el = 0;
                             }
                             if ((azdelta < azaccu) && (TRACKNOW.Checked))
                             {
@@ -620,8 +619,8 @@ namespace demo_form
                             }
                             //ifconditions for motioncode 1
                             if (((TRACKNOW.Checked) && ((TRACKELNOW.Checked) == false))
-                                    && (c7 == 1)
-                                    || ((TRACKNOW.Checked) && (TRACKELNOW.Checked) && (c8 == 0) && (c7 == 1))
+                                    && (move_az == 1)
+                                    || ((TRACKNOW.Checked) && (TRACKELNOW.Checked) && (move_el == 0) && (move_az == 1))
                                     )
                             {
                                 //az_only
@@ -634,8 +633,8 @@ namespace demo_form
                             }
                             //conditions for motioncode 2
                             if (((TRACKNOW.Checked == false) && (TRACKELNOW.Checked)
-                                 && (c8 == 1))
-                                 || ((TRACKNOW.Checked) && (TRACKELNOW.Checked) && (c7 == 0) && (c8 == 1))
+                                 && (move_el == 1))
+                                 || ((TRACKNOW.Checked) && (TRACKELNOW.Checked) && (move_az == 0) && (move_el == 1))
                                  )
                             {
                                 //el_only
@@ -646,7 +645,7 @@ namespace demo_form
                             }
                             //cond motion code 3
                             if ((TRACKNOW.Checked) && (TRACKELNOW.Checked)
-                              && ((c7 == 1) && (c8 == 1)))
+                              && ((move_az == 1) && (move_el == 1)))
                             {
                                 SendData("Text", "i" + pulaz + "m" + pulel);
                                 port.DiscardInBuffer();
@@ -789,7 +788,7 @@ namespace demo_form
                         // Elevation is read before azimuth here, but after azimuth in the other
                         // branch. An "oe" reply means the elevation move has finished, so the read
                         // timer is stopped.
-                        string data7 = readuart(Convert.ToInt32("0"), "e");
+                        string data7 = readuart(0, "e");
                         if (data7 == "oe")
                         {
                             timer3.Enabled = false;
@@ -805,7 +804,7 @@ namespace demo_form
                         {
                             Thread.Sleep(100);
                         }
-                        data7 = readuart(Convert.ToInt32("0"), "c");
+                        data7 = readuart(0, "c");
                         convert_pulses(data7, 1);//convert and display letting know azmode=1
                         if (CONTROLLER == "EME_FUN")
                         {
@@ -1245,9 +1244,9 @@ namespace demo_form
         {
             if (textBox12.Text.Length != 0)
             {
-                double az11 = Convert.ToDouble(textBox12.Text);
-                double azpul = el_pul_per_DEG;
-                double accu1 = (az11 / azpul);
+                double el11 = Convert.ToDouble(textBox12.Text);
+                double elpul = el_pul_per_DEG;
+                double accu1 = (el11 / elpul);
                 textBox62.Text = Convert.ToString(accu1);
                 el_accuracy1 = Convert.ToDouble(textBox62.Text.Trim());
             }
