@@ -11,7 +11,7 @@ namespace demo_form
         /// Fills the home echo, one-way, and DX Doppler fields from a range rate. Blank or
         /// unparsable frequencies quietly stay at the 1296.0 default.
         /// </summary>
-        private void calculate_doppler(double range_rate1)
+        private void calculate_doppler(double range_rate)
         {
             string rxText = textBox65.Text.Trim();
             string txText = textBox93.Text.Trim();
@@ -51,28 +51,26 @@ namespace demo_form
             }
             // Frequencies are in MHz. The /1000 applied to return_doppler results below scales
             // them into those MHz units.
-            double rxDoppler = return_doppler(rxFreq, range_rate1);
-            double txDoppler = return_doppler(txFreq, range_rate1);
-            double rxShift = rxDoppler;
-            double txShift = txDoppler;
+            double rxDoppler = return_doppler(rxFreq, range_rate);
+            double txDoppler = return_doppler(txFreq, range_rate);
             // Frequency after one pass of Doppler. The return trip is computed from this shifted
             // value rather than from the original frequency.
-            double rxOneWay = rxFreq - (rxShift / 1000.0);
-            double txOneWay = txFreq - (txShift / 1000.0);
+            double rxOneWay = rxFreq - (rxDoppler / 1000.0);
+            double txOneWay = txFreq - (txDoppler / 1000.0);
             // Displayed shifts are negated, so the sign shown is opposite to the sign
             // return_doppler gives.
-            textBox66.Text = Convert.ToString((double) -rxDoppler);
-            textBox94.Text = Convert.ToString((double) -txDoppler);
+            textBox66.Text = Convert.ToString(-rxDoppler);
+            textBox94.Text = Convert.ToString(-txDoppler);
             textBox67.Text = Convert.ToString(rxOneWay);
             textBox91.Text = Convert.ToString(txOneWay);
-            double rxReturnDoppler = return_doppler(rxOneWay, range_rate1);
-            double txReturnDoppler = return_doppler(txOneWay, range_rate1);
+            double rxReturnDoppler = return_doppler(rxOneWay, range_rate);
+            double txReturnDoppler = return_doppler(txOneWay, range_rate);
             double rxEcho = rxOneWay - (rxReturnDoppler / 1000.0);
             double txEcho = txOneWay - (txReturnDoppler / 1000.0);
             // Echo shift is the sum of the outbound and return legs, each computed from the
             // frequency at that leg.
-            textBox64.Text = Convert.ToString(-(rxShift + rxReturnDoppler));
-            textBox92.Text = Convert.ToString(-(txShift + txReturnDoppler));
+            textBox64.Text = Convert.ToString(-(rxDoppler + rxReturnDoppler));
+            textBox92.Text = Convert.ToString(-(txDoppler + txReturnDoppler));
             textBox68.Text = Convert.ToString(rxEcho);
             textBox90.Text = Convert.ToString(txEcho);
             MyApplication.MaidenheadLocator.LatLong cur = new MyApplication.MaidenheadLocator.LatLong();
@@ -100,12 +98,12 @@ namespace demo_form
                     // downlink.
                     double rxDxDoppler = return_doppler(rxOneWay, dxRangeRate);
                     double txDxDoppler = return_doppler(txOneWay, dxRangeRate);
-                    double rxDxTotal = rxShift + rxDxDoppler;
-                    double txDxTotal = txShift + txDxDoppler;
+                    double rxDxTotal = rxDoppler + rxDxDoppler;
+                    double txDxTotal = txDoppler + txDxDoppler;
                     textBox69.Text = Convert.ToString(rxOneWay - (rxDxDoppler / 1000.0));
                     textBox89.Text = Convert.ToString(txOneWay - (txDxDoppler / 1000.0));
-                    textBox71.Text = Convert.ToString((double) -rxDxTotal);
-                    textBox88.Text = Convert.ToString((double) -txDxTotal);
+                    textBox71.Text = Convert.ToString(-rxDxTotal);
+                    textBox88.Text = Convert.ToString(-txDxTotal);
                     // Aux frequency is treated as a signal sent from the DX station: its own echo
                     // comes first, then its path to home.
                     double auxDxDoppler = return_doppler(auxFreq, dxRangeRate);
@@ -115,14 +113,14 @@ namespace demo_form
                     double auxDxEcho = auxOneWay - (auxReturnDoppler / 1000.0);
                     // The DX-to-home leg uses the home range rate applied to the frequency the DX
                     // signal has after its first leg.
-                    double auxHomeDoppler = return_doppler(auxOneWay, range_rate1);
+                    double auxHomeDoppler = return_doppler(auxOneWay, range_rate);
                     double auxAtHome = auxOneWay - (auxHomeDoppler / 1000.0);
-                    textBox14.Text = Convert.ToString((double) -auxDxDoppler);
+                    textBox14.Text = Convert.ToString(-auxDxDoppler);
                     textBox5.Text = Convert.ToString(auxOneWay);
-                    textBox74.Text = Convert.ToString((double) -auxDxTotal);
+                    textBox74.Text = Convert.ToString(-auxDxTotal);
                     textBox73.Text = Convert.ToString(auxDxEcho);
                     double auxHomeTotal = auxDxDoppler + auxHomeDoppler;
-                    textBox77.Text = Convert.ToString((double) -auxHomeTotal);
+                    textBox77.Text = Convert.ToString(-auxHomeTotal);
                     textBox78.Text = Convert.ToString(auxAtHome);
                 }
                 catch
@@ -218,7 +216,7 @@ namespace demo_form
             // then overwritten below with the DX locator before the second IsVisible call.
             ISat.ObsLat = Convert.ToDouble(textBox28.Text.Trim());
             ISat.ObsLon = Convert.ToDouble(textBox29.Text.Trim());
-            ISat.ObsHeight = Convert.ToDouble(0);
+            ISat.ObsHeight = 0.0;
             // Time comes from mytime, not the clock, so both the home and DX calculations use the
             // same instant.
             double t = ISat.DateTimeToJT(mytime.ToOADate());
@@ -226,9 +224,8 @@ namespace demo_form
             double el = 0.0;
             // Angles come back in radians and range in km; 0.01 is passed through as given.
             ISat.IsVisible(satname, t, 0.01, ref visible, ref azRad, ref elRad, ref angle1Rad, ref angle2Rad, ref rangeKm, ref rangeRate, ref extra1, ref extra2);
-            double pi = 3.1415926535897931;
-            az = 360.0 * (azRad / (2.0 * pi));
-            el = 360.0 * (elRad / (2.0 * pi));
+            az = 360.0 * (azRad / (2.0 * Math.PI));
+            el = 360.0 * (elRad / (2.0 * Math.PI));
             label_range.Text = "Distance " + rangeKm.ToString("0.000") + " Km";
             double x = 0.0;
             double y = 0.0;
@@ -257,7 +254,7 @@ namespace demo_form
                 {
                     // Only the DX observer's lat/lon change here; height stays 0 as for the home
                     // station.
-                    ISat.ObsHeight = Convert.ToDouble(0);
+                    ISat.ObsHeight = 0.0;
                     double dxTime = ISat.DateTimeToJT(mytime.ToOADate());
                     cur = MyApplication.MaidenheadLocator.LocatorToLatLong(maidenheadLoc);
                     ISat.ObsLat = cur.Lat;
@@ -331,16 +328,15 @@ namespace demo_form
             double extra2 = 0.0;
             ISat.ObsLat = lati;
             ISat.ObsLon = longi;
-            ISat.ObsHeight = Convert.ToDouble(0);
+            ISat.ObsHeight = 0.0;
             double t = ISat.DateTimeToJT(mytime.ToOADate());
             double az = 0.0;
             double el = 0.0;
             double dxRangeRate = 0.0;
             double dxDelay = 0.0;
             ISat.IsVisible(satname, t, 0.01, ref visible, ref azRad, ref elRad, ref angle1Rad, ref angle2Rad, ref rangeKm, ref rangeRate, ref extra1, ref extra2);
-            double pi = 3.1415926535897931;
-            az = 360.0 * (azRad / (2.0 * pi));
-            el = 360.0 * (elRad / (2.0 * pi));
+            az = 360.0 * (azRad / (2.0 * Math.PI));
+            el = 360.0 * (elRad / (2.0 * Math.PI));
             az = Math.Round(az, 2);
             el = Math.Round(el, 2);
             label76.Text = "DX AZIMUTH";
@@ -532,7 +528,6 @@ namespace demo_form
                                             print_message("Out of Left/Right limits");
                                             TRACKNOW.Checked = false;
                                         }
-                                        double az_pul_per_DEG = this.az_pul_per_DEG;
                                         // Pulses = (offset + azimuth) * pulses per degree,
                                         // truncated toward zero. For example, (0 + 123.7) * 2 =
                                         // 247.4 gives 247, sent as "i00247".
@@ -543,7 +538,7 @@ namespace demo_form
                                         // delta is computed.
                                         read_PIC_pulses();
                                         int currentPulses = Convert.ToInt32(textBox8.Text);
-                                        int deltaPulses = Math.Abs((int)(targetPulses - currentPulses));
+                                        int deltaPulses = Math.Abs(targetPulses - currentPulses);
                                         int moveNeeded = 0;
                                         int azAccuracy = Convert.ToInt16(textBox18.Text);
                                         // Moves smaller than the accuracy setting are skipped to
@@ -649,7 +644,6 @@ namespace demo_form
                                             elOffset = 0.0;
                                             print_message("El Offset greater than 90 degrees!");
                                         }
-                                        double el_pul_per_DEG = this.el_pul_per_DEG;
                                         double upLimit = Convert.ToDouble(textBox24.Text.Trim());
                                         double downLimit = Convert.ToDouble(textBox25.Text.Trim());
                                         int targetPulses = 0;
@@ -666,7 +660,7 @@ namespace demo_form
                                         pulsesText = Convert_to_5_digits(pulsesText);
                                         read_PIC_pulses();
                                         int currentPulses = Convert.ToInt32(textBox9.Text);
-                                        int deltaPulses = Math.Abs((int)(targetPulses - currentPulses));
+                                        int deltaPulses = Math.Abs(targetPulses - currentPulses);
                                         int moveNeeded = 0;
                                         int elAccuracy = Convert.ToInt16(textBox12.Text);
                                         if (deltaPulses >= elAccuracy)
@@ -848,27 +842,26 @@ namespace demo_form
             // Hz units.
             double freqHz = Convert.ToDouble(textBox65.Text) * 1000000.0;
             double offset = Convert.ToDouble(textBox16.Text);
-            freqHz = Math.Abs((double) (freqHz - offset));
+            freqHz = Math.Abs(freqHz - offset);
             freqHz /= 10.0;
-            double value = freqHz;
             // Splits the 10 Hz count into eight decimal digits, most significant first. It assumes
             // the count fits in eight digits (below 100,000,000).
-            double digit1 = Math.Floor((double) (value / 10000000.0));
-            double digit2 = Math.Floor((double) ((value - (digit1 * 10000000.0)) / 1000000.0));
-            double digit3 = Math.Floor((double) ((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
-            double digit4 = Math.Floor((double) (((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
-            double digit5 = Math.Floor((double) ((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
-            double digit6 = Math.Floor((double) (((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
-            double digit7 = Math.Floor((double) ((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
-            double digit8 = Math.Floor((double) ((((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0))));
+            double digit1 = Math.Floor(freqHz / 10000000.0);
+            double digit2 = Math.Floor((freqHz - (digit1 * 10000000.0)) / 1000000.0);
+            double digit3 = Math.Floor(((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
+            double digit4 = Math.Floor((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
+            double digit5 = Math.Floor(((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
+            double digit6 = Math.Floor((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
+            double digit7 = Math.Floor(((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
+            double digit8 = Math.Floor((((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0)));
             byte[] buffer = new byte[] { 0, 0, 0, 0, 1 };
             // Digits are packed two per byte as BCD. For example, 1296.000 MHz with offset 0 is
             // 129,600,000, giving bytes 0x12 0x96 0x00 0x00. Any digit above 15 makes a high
             // nibble that overflows the byte and ToByte throws.
-            byte byte1 = (byte)Convert.ToByte((double) ((16.0 * digit1) + digit2));
-            byte byte2 = Convert.ToByte((double) ((16.0 * digit3) + digit4));
-            byte byte3 = Convert.ToByte((double) ((16.0 * digit5) + digit6));
-            byte byte4 = Convert.ToByte((double) ((16.0 * digit7) + digit8));
+            byte byte1 = Convert.ToByte((16.0 * digit1) + digit2);
+            byte byte2 = Convert.ToByte((16.0 * digit3) + digit4);
+            byte byte3 = Convert.ToByte((16.0 * digit5) + digit6);
+            byte byte4 = Convert.ToByte((16.0 * digit7) + digit8);
             buffer[0] = byte1;
             buffer[1] = byte2;
             buffer[2] = byte3;
@@ -1048,23 +1041,22 @@ namespace demo_form
                 toggle_VFO(continuous_doppler);
                 double freqHz = freq1;
                 double offset = Convert.ToDouble(textBox16.Text);
-                freqHz = Math.Abs((double) (freqHz - offset));
+                freqHz = Math.Abs(freqHz - offset);
                 // Unlike sendCAT, rounds to the nearest 10 Hz instead of truncating.
-                freqHz = Math.Round((double) (freqHz / 10.0), 0);
-                double value = freqHz;
-                double digit1 = Math.Floor((double) (value / 10000000.0));
-                double digit2 = Math.Floor((double) ((value - (digit1 * 10000000.0)) / 1000000.0));
-                double digit3 = Math.Floor((double) ((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
-                double digit4 = Math.Floor((double) (((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
-                double digit5 = Math.Floor((double) ((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
-                double digit6 = Math.Floor((double) (((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
-                double digit7 = Math.Floor((double) ((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
-                double digit8 = Math.Floor((double) ((((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0))));
+                freqHz = Math.Round(freqHz / 10.0, 0);
+                double digit1 = Math.Floor(freqHz / 10000000.0);
+                double digit2 = Math.Floor((freqHz - (digit1 * 10000000.0)) / 1000000.0);
+                double digit3 = Math.Floor(((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
+                double digit4 = Math.Floor((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
+                double digit5 = Math.Floor(((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
+                double digit6 = Math.Floor((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
+                double digit7 = Math.Floor(((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
+                double digit8 = Math.Floor((((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0)));
                 var buffer = new byte[]{0,0,0,0,1};
-                byte byte1 = (byte)Convert.ToByte((double) ((16.0 * digit1) + digit2));
-                byte byte2 = Convert.ToByte((double) ((16.0 * digit3) + digit4));
-                byte byte3 = Convert.ToByte((double) ((16.0 * digit5) + digit6));
-                byte byte4 = Convert.ToByte((double) ((16.0 * digit7) + digit8));
+                byte byte1 = Convert.ToByte((16.0 * digit1) + digit2);
+                byte byte2 = Convert.ToByte((16.0 * digit3) + digit4);
+                byte byte3 = Convert.ToByte((16.0 * digit5) + digit6);
+                byte byte4 = Convert.ToByte((16.0 * digit7) + digit8);
                 buffer[0] = byte1;
                 buffer[1] = byte2;
                 buffer[2] = byte3;
@@ -1092,22 +1084,21 @@ namespace demo_form
             {
                 double freqHz = freq1;
                 double offset = Convert.ToDouble(textBox16.Text);
-                freqHz = Math.Abs((double) (freqHz - offset));
-                freqHz = Math.Round((double) (freqHz / 10.0), 0);
-                double value = freqHz;
-                double digit1 = Math.Floor((double) (value / 10000000.0));
-                double digit2 = Math.Floor((double) ((value - (digit1 * 10000000.0)) / 1000000.0));
-                double digit3 = Math.Floor((double) ((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
-                double digit4 = Math.Floor((double) (((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
-                double digit5 = Math.Floor((double) ((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
-                double digit6 = Math.Floor((double) (((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
-                double digit7 = Math.Floor((double) ((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
-                double digit8 = Math.Floor((double) ((((((((value - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0))));
+                freqHz = Math.Abs(freqHz - offset);
+                freqHz = Math.Round(freqHz / 10.0, 0);
+                double digit1 = Math.Floor(freqHz / 10000000.0);
+                double digit2 = Math.Floor((freqHz - (digit1 * 10000000.0)) / 1000000.0);
+                double digit3 = Math.Floor(((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) / 100000.0);
+                double digit4 = Math.Floor((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) / 10000.0);
+                double digit5 = Math.Floor(((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) / 1000.0);
+                double digit6 = Math.Floor((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) / 100.0);
+                double digit7 = Math.Floor(((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) / 10.0);
+                double digit8 = Math.Floor((((((((freqHz - (10000000.0 * digit1)) - (1000000.0 * digit2)) - (digit3 * 100000.0)) - (digit4 * 10000.0)) - (digit5 * 1000.0)) - (digit6 * 100.0)) - (digit7 * 10.0)));
                 var buffer = new byte[]{0,0,0,0,1};
-                byte byte1 = (byte)Convert.ToByte((double) ((16.0 * digit1) + digit2));
-                byte byte2 = Convert.ToByte((double) ((16.0 * digit3) + digit4));
-                byte byte3 = Convert.ToByte((double) ((16.0 * digit5) + digit6));
-                byte byte4 = Convert.ToByte((double) ((16.0 * digit7) + digit8));
+                byte byte1 = Convert.ToByte((16.0 * digit1) + digit2);
+                byte byte2 = Convert.ToByte((16.0 * digit3) + digit4);
+                byte byte3 = Convert.ToByte((16.0 * digit5) + digit6);
+                byte byte4 = Convert.ToByte((16.0 * digit7) + digit8);
                 buffer[0] = byte1;
                 buffer[1] = byte2;
                 buffer[2] = byte3;
