@@ -15,23 +15,23 @@ namespace demo_form
 
 				string filename="livecq1.txt";
 
-				System.IO.StreamReader mapy= new System.IO.StreamReader(filename);
-				string readerz=mapy.ReadToEnd();
-				mapy.Close();
+				System.IO.StreamReader copy_reader= new System.IO.StreamReader(filename);
+				string contents=copy_reader.ReadToEnd();
+				copy_reader.Close();
 				// The whole file is compared with the last contents seen, so lines are only listed
 				// again after the file has changed.
-				if (readerz!=map65_file){
-					map65_file=readerz;
-					string[] map_array=(readerz.Split('\n'));
+				if (contents!=map65_file){
+					map65_file=contents;
+					string[] map_array=(contents.Split('\n'));
 					int a=0;
 					foreach (string lin in map_array){
 						// Runs of whitespace are collapsed to one so the fields can be taken by
 						// splitting on single spaces.
 						if (lin.Trim()!=""){
 							try{
-							string kinga=removespaces(lin);
-							if (kinga.Contains("CQ")){
-								string[] templine=(kinga.Split(' '));
+							string clean_line=removespaces(lin);
+							if (clean_line.Contains("CQ")){
+								string[] templine=(clean_line.Split(' '));
 								a=0;
 								while (a<templine.Length && templine[a]!="CQ"){a=a+1;}
 								
@@ -43,17 +43,17 @@ namespace demo_form
 									textBox75.Text=templine[a+2];
 									// textBox60 minus the ideal LO, plus the first field in kHz.
 									// For example 1296.000 - 1295.900 + 100/1000 gives 0.2, and
-									// line 40 shows it as 200.
-									double freataz=Convert.ToDouble(textBox60.Text.ToString())-get_current_LOideal()+Convert.ToDouble(templine[0])/1000.0;
-									freataz=Math.Round(freataz,6);
-									String beckandcall=((freataz*1000).ToString());
+									// offset_khz shows it as 200.
+									double offset_mhz=Convert.ToDouble(textBox60.Text)-get_current_LOideal()+Convert.ToDouble(templine[0])/1000.0;
+									offset_mhz=Math.Round(offset_mhz,6);
+									String offset_khz=((offset_mhz*1000).ToString());
 									// Entries whose field after "CQ" equals textBox133 are left
 									// out of the list.
 									if (templine[(1+a)]!=textBox133.Text){
-										string whatto="";
-										whatto=beckandcall+" "+templine[1]+" "+templine[a]+" "+templine[a+1]+" "+templine[a+2];
+										string entry="";
+										entry=offset_khz+" "+templine[1]+" "+templine[a]+" "+templine[a+1]+" "+templine[a+2];
 										// New entries go to the top, so the newest appear first.
-										listBox2.Items.Insert(0,whatto+" "+textBox63.Text+" MAP65");
+										listBox2.Items.Insert(0,entry+" "+textBox63.Text+" MAP65");
 									}
 								}
 							
@@ -112,12 +112,12 @@ namespace demo_form
 
 				string filename="ALL1.txt";
 
-				System.IO.StreamReader mapy= new System.IO.StreamReader(filename);
-				string readerz=mapy.ReadToEnd();
-				mapy.Close();
-				if (readerz!=wsjt_file){
-					wsjt_file=readerz;
-					string[] map_array=(readerz.Split('\n'));
+				System.IO.StreamReader copy_reader= new System.IO.StreamReader(filename);
+				string contents=copy_reader.ReadToEnd();
+				copy_reader.Close();
+				if (contents!=wsjt_file){
+					wsjt_file=contents;
+					string[] map_array=(contents.Split('\n'));
 					foreach (string line in map_array){
 						string lin=removespaces(line);
 						
@@ -236,13 +236,12 @@ namespace demo_form
 	    bool visible=false;
 	    ISat.ObsLat = Convert.ToDouble(textBox28.Text.Trim());
 	    ISat.ObsLon = Convert.ToDouble(textBox29.Text.Trim());
-	    ISat.ObsHeight=Convert.ToDouble(0);
+	    ISat.ObsHeight=0;
 	    // The OLE Automation date from mytime is converted to the time scale ISat expects.
 	    mjd1=ISat.DateTimeToJT(mytime.ToOADate());
 	    
 		ISat.IsVisible(satname, mjd1, 1.0 / 100  , ref visible, ref alpha, ref delta, ref alpha1, ref delta1, ref r,ref latt, ref lonn, ref phase);
 
-		double pi=3.141592653589793;
 		
 		label_range.Text="Distance "+ r.ToString("0.000")+" Km";
 		double px=0;double py=0; double pz=0; double vx=0; double vy=0; double vz=0;
@@ -260,7 +259,7 @@ namespace demo_form
 		if (tempgstr.Length==4){tempgstr=tempgstr+"AA";}
 	 	if (tempgstr.Length==6){
 	    try{
-	    ISat.ObsHeight=Convert.ToDouble(0);
+	    ISat.ObsHeight=0;
 	    double mjd=ISat.DateTimeToJT(mytime.ToOADate());
 	    
 	    
@@ -272,8 +271,8 @@ namespace demo_form
 		ISat.IsVisible(satname, mjd, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt2, ref lonn, ref phase);
 		
 		// Radians to degrees. The 2/2 factor cancels out.
-		azimuth=((2*(alpha2))/(2))*(360/(2*pi));
-		elevation=((2*(delta2))/(2))*(360/(2*pi));
+		azimuth=((2*(alpha2))/(2))*(360/(2*Math.PI));
+		elevation=((2*(delta2))/(2))*(360/(2*Math.PI));
 	    }catch{
 	    	print_message("some error");
 	    }
@@ -300,13 +299,13 @@ namespace demo_form
            }
 	 	calculate_doppler(tempti);
 		// r in km divided by c in km/s, times 1000, gives one-way delay in ms. At 384400 km this
-		// is about 1282 ms. Line 239 shows 1.28 s and line 240 shows the 2.56 s echo delay.
-		double range=(1000.0*r)/(299792.458);
-		double dopp_hail=(range)/1000.0;
-		double dopp_hail2=(2*range)/1000.0;
+		// is about 1282 ms. textBox50 shows 1.28 s and textBox51 the 2.56 s echo delay.
+		double delay_ms=(1000.0*r)/(299792.458);
+		double delay_s=(delay_ms)/1000.0;
+		double echo_delay_s=(2*delay_ms)/1000.0;
 		
-		textBox50.Text=dopp_hail.ToString("0.00");
-		textBox51.Text=dopp_hail2.ToString("0.00");
+		textBox50.Text=delay_s.ToString("0.00");
+		textBox51.Text=echo_delay_s.ToString("0.00");
 		
 		textBox46.Text=System.Convert.ToString(Math.Round(azimuth,2));
 		textBox56.Text=System.Convert.ToString(Math.Round((elevation),2));
@@ -317,23 +316,21 @@ namespace demo_form
 		/// term, one-way delay in ms] and fills the DX azimuth and elevation boxes.
 		/// </summary>
 		private double[] obj_position_long_lat(double longi, double lati){
-		double[] azel_dest=new double[2];
+		double[] result=new double[2];
 	    double mjd1,alpha2=0,delta2=0,alpha21=0,delta21=0,r2=0,phase=0,latt=0,lonn=0;
 	    
 	    double elevation=0;double azimuth=0;
 	    bool visible=false;
 	    ISat.ObsLat = lati;
 	    ISat.ObsLon = longi;
-	    ISat.ObsHeight=Convert.ToDouble(0);
+	    ISat.ObsHeight=0;
 	    mjd1=ISat.DateTimeToJT(mytime.ToOADate());
 	    
 		ISat.IsVisible(satname, mjd1, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt, ref lonn, ref phase);
 		
-		double r3=r2;
-		double pi=3.141592653589793;
 		
-		azimuth=((2*(alpha2))/(2))*(360/(2*pi));
-		elevation=((2*(delta2))/(2))*(360/(2*pi));
+		azimuth=((2*(alpha2))/(2))*(360/(2*Math.PI));
+		elevation=((2*(delta2))/(2))*(360/(2*Math.PI));
 		azimuth=Math.Round(azimuth,2);
 		elevation=Math.Round(elevation,2);
 		
@@ -355,38 +352,36 @@ namespace demo_form
 	 		elevation=moon2_top_obj[3];
 	 	}
 	 	
-		double doppler_ofrot=(tempti);
-		double range=(1000.0*r3)/(299792.458);
-		double ranger=range;
-		azel_dest[0]=doppler_ofrot;
-		azel_dest[1]=ranger;
+		double delay_ms=(1000.0*r2)/(299792.458);
+		result[0]=tempti;
+		result[1]=delay_ms;
 		
 		label76.Text="DX AZIMUTH";
 		label78.Text="DX ELEVATION";
 		textBox128.Text=Math.Round(azimuth,2).ToString();
 		textBox129.Text=Math.Round(elevation,2).ToString();
 
-		return azel_dest;
+		return result;
 		}	
 		/// <summary>
 		/// Output layout: 0 and 1 are home values, 2 and 3 are DX values, 4 is home Doppler, 5 is
 		/// home echo Doppler (2×), 6 is DX Doppler, 7 is the sum of home and DX Doppler, 8 is
-		/// MoonDop[8], 9 is DX MoonDop[10], 10 is home MoonDop[10], and 11 is DX MoonDop[8].
+		/// home MoonDop[10], 9 is DX MoonDop[10], 10 is home MoonDop[8], and 11 is DX MoonDop[8].
 		/// </summary>
 		private double[] moon2_top(){
 		double[] cp=new double[9];
         double[] cp1=new double[12];
         
-        // The date and time are read from the picker and treated as UT in line 315, so the picker
+        // The date and time are read from the picker and treated as UT below, so the picker
         // must hold UT.
         DateTime dtt = dateTimePicker1.Value; // local time
         
-       	double second; second=Convert.ToDouble(dtt.Second);
-		double minutes; minutes=Convert.ToDouble(dtt.Minute);
-		double hour; hour=Convert.ToDouble(dtt.Hour);
-		int day; day=Convert.ToInt16(dtt.Day);
-		int month;month=Convert.ToInt16(dtt.Month);
-		int year;year=Convert.ToInt16(dtt.Year);
+       	double second; second=dtt.Second;
+		double minutes; minutes=dtt.Minute;
+		double hour; hour=dtt.Hour;
+		int day; day=dtt.Day;
+		int month;month=dtt.Month;
+		int year;year=dtt.Year;
 		
 		double lon; lon=Convert.ToDouble(textBox29.Text.Trim());
 		double lat; lat=Convert.ToDouble(textBox28.Text.Trim());
@@ -397,7 +392,7 @@ namespace demo_form
 
 		cp1=MoonDop(year,month,day,UT,lon,lat);
 		
-		double PhaseSun=cp1[8];double Rdot=cp1[10];double abe=cp1[4];double ade=cp1[5];
+		double home_rdot=cp1[8];double home_range=cp1[10];double home_az=cp1[4];double home_el=cp1[5];
 		
 		MyApplication.MaidenheadLocator.LatLong latlon1; latlon1=new MyApplication.MaidenheadLocator.LatLong();
 		string tempgstr=textBox70.Text.Trim();
@@ -415,20 +410,20 @@ namespace demo_form
         double brnglat=latlon1.Lat; double brnglon=latlon1.Long;
 		
         cp=MoonDop(year,month,day,UT,brnglon,brnglat);
-        double azimuth2=cp[8];double elevation2=cp[10];double abe2=cp[4];double ade2=cp[5];
+        double dx_rdot=cp[8];double dx_range=cp[10];double dx_az=cp[4];double dx_el=cp[5];
 		
         // Doppler = -range rate × f / c, with c in km/s. For example a range rate of 0.5 km/s at
         // 1296 MHz gives about -2161 Hz. An approaching target has a negative range rate and gives
         // a positive shift.
-        double dopp_current_0=(-(PhaseSun)*freq )/(299792.458);//inbound
-        double dopp_current_e=(-(azimuth2)*freq )/(299792.458);//inbound
+        double dopp_current_0=(-(home_rdot)*freq )/(299792.458);//inbound
+        double dopp_current_e=(-(dx_rdot)*freq )/(299792.458);//inbound
         
         double downlink_doppler_hail=(2*dopp_current_0);
         double dualdown_doppler_hail=(dopp_current_e)+(dopp_current_0);
         
         cp1=new double[12];
-        cp1[0]=abe;cp1[1]=ade;cp1[2]=abe2;cp1[3]=ade2;cp1[4]=dopp_current_0;cp1[5]=downlink_doppler_hail;
-        cp1[6]=dopp_current_e;cp1[7]=dualdown_doppler_hail;cp1[8]=Rdot;cp1[9]=elevation2;cp1[10]=PhaseSun;cp1[11]=azimuth2;
+        cp1[0]=home_az;cp1[1]=home_el;cp1[2]=dx_az;cp1[3]=dx_el;cp1[4]=dopp_current_0;cp1[5]=downlink_doppler_hail;
+        cp1[6]=dopp_current_e;cp1[7]=dualdown_doppler_hail;cp1[8]=home_range;cp1[9]=dx_range;cp1[10]=home_rdot;cp1[11]=dx_rdot;
         
         return cp1;
 		}
@@ -496,8 +491,8 @@ namespace demo_form
 			double e=0.0549;
 			//Mean anomaly degrees
 			double M=(115.3654+13.0649929509*ddd+360000)%360;
-			// Starting estimate for Kepler's equation, followed by two Newton steps in lines 409
-			// and 410. With e = 0.0549 this is enough for this accuracy.
+			// Starting estimate for Kepler's equation, followed by two Newton steps in the next two
+			// lines. With e = 0.0549 this is enough for this accuracy.
 			double E=(M + e*rad*Math.Sin(M/rad)*(1+e*Math.Cos(M/rad)));
 			E=E-(E - e*rad*Math.Sin(E/rad) - M) / (1-e*Math.Cos(E/rad));
 			E=E-(E - e*rad*Math.Sin(E/rad) - M) / (1-e*Math.Cos(E/rad));
@@ -543,7 +538,7 @@ namespace demo_form
 			double ecl_long=(rad*Math.Atan2(ty, tx)+360)%360;
 			double ecl_lat=rad*Math.Atan2(tz,Math.Sqrt(tx*tx+ty*ty));
 			// equatorial horizontal parallax of the moon
-			double pi=rad*Math.Asin(1/r);
+			double parallax=rad*Math.Asin(1/r);
 			// latitude adjusted for Earth's flattening
 			double plat=lat-0.1924*Math.Sin(2*lat/rad);
 			double rho=.99833 + .00167 * Math.Cos(2*lat/rad);
@@ -554,11 +549,11 @@ namespace demo_form
 			// hour angle of the moon
 			double HA=15*SIDTIME-ecl_long;//hour angle of the moon in degrees
 			double g=rad*Math.Atan(Math.Tan(plat/rad)/Math.Cos(HA/rad));
-			double topRA=ecl_long-pi*rho*Math.Cos(plat/rad)*Math.Sin(HA/rad)/Math.Cos(ecl_lat/rad);
+			double topRA=ecl_long-parallax*rho*Math.Cos(plat/rad)*Math.Sin(HA/rad)/Math.Cos(ecl_lat/rad);
 			
 			// Topocentric declination. sin(g) near zero makes this unstable close to the celestial
 			// pole.
-			double topDec=ecl_lat-pi*rho*Math.Sin(plat/rad)*Math.Sin((g-ecl_lat)/rad)/Math.Sin(g/rad);
+			double topDec=ecl_lat-parallax*rho*Math.Sin(plat/rad)*Math.Sin((g-ecl_lat)/rad)/Math.Sin(g/rad);
 			HA=15*SIDTIME -topRA;//hour angle of the moon in degrees
  			if (HA>=180){HA=HA-360; }
  			if (HA<180){HA=HA+360;	}
@@ -598,7 +593,7 @@ namespace demo_form
 		if (dbt <= 0) f=(1-dbt)/dct;
 		if (dbt >  0) f=dct/(1+dbt);
 		alpdel=2.0E+00*Math.Atan(f);
-		if (alpdel < 0){alpdel=alpdel+6.283185307179586;}
+		if (alpdel < 0){alpdel=alpdel+2*Math.PI;}
 		out1[0]=alpdel;
 		out1[1]=Beta2;
 		return out1;
@@ -625,7 +620,7 @@ namespace demo_form
 		double time=100.0;
 		cp2=geocentric(latrad,h);
 		
-		double lon_geo=cp2[0]; double dist_geo=cp2[1];
+		double lat_geo=cp2[0]; double dist_geo=cp2[1];
 		
 		geotop=moon2(y,m,Day,UT-time/3600,lonrad*r2d,latrad*r2d);
  		
@@ -638,8 +633,8 @@ namespace demo_form
         
         double Ra2=topgeo[0];double Delta2=topgeo[1];double R2=topgeo[2];
         double lstm1=topgeo[3];double h2=topgeo[4];double Dff1=topgeo[5];
-        double Alt1=topgeo[6];
-        double Az1=topgeo[7];
+        double Azimuth1=topgeo[6];
+        double Elevation1=topgeo[7];
         double R3=topgeo[8];
         
         double[] geo2=new double[6];
@@ -648,7 +643,7 @@ namespace demo_form
         
         double HA=h2*twopi1/24.0;
         double[] topo=new double[6];
-        topo=toxyz(HA,lon_geo,dist_geo);
+        topo=toxyz(HA,lat_geo,dist_geo);
         
         // Earth's rotation rate per sidereal second, 86164.09 s. The station's velocity is
         // perpendicular to its position in the equatorial plane.
@@ -659,7 +654,7 @@ namespace demo_form
         
         for (int pp=1;pp<4;pp++){
         	// The velocity must be taken from the raw geocentric positions before the station
-        	// position is subtracted in line 547. Swapping these two lines would give a wrong
+        	// position is subtracted on the next line. Swapping these two lines would give a wrong
         	// velocity.
         	geo2[(pp+2)]=(geo2[(pp-1)]-geo1[(pp-1)])/(time);
         	geo2[(pp-1)]=geo2[(pp-1)]-topo[(pp-1)];
@@ -683,8 +678,8 @@ namespace demo_form
 		c[1]=lstm1;
 		c[2]=h2;
 		c[3]=Dff1;
-		c[4]=Alt1;
-		c[5]=Az1;
+		c[4]=Azimuth1;
+		c[5]=Elevation1;
 		c[6]=A2*r2d;
 		c[7]=B2*r2d;
 		c[8]=rdotrel;
@@ -704,11 +699,11 @@ namespace demo_form
 		double x=(ae*r+elev)*Math.Cos(alat);
 		double z=(ae*(1-afac)*(1-afac)*r+elev)*Math.Sin(alat);
 		
-		double lambda=Math.Atan2(z, x);
+		double lat_geo=Math.Atan2(z, x);
 		double r1=Math.Sqrt(x*x+z*z);
 		r1=r1*(0.001);
 		
-		cp1[0]=lambda;
+		cp1[0]=lat_geo;
 		cp1[1]=r1;
 		return cp1;
 		}
@@ -843,10 +838,10 @@ namespace demo_form
 						power=audioPower;
 						System.Console.WriteLine(azeli.ToString()+"\t"+eleli.ToString()+"\t"+power.ToString()+"\t"+itr.ToString()+"\t"+arrived);
 						
-						string cer=System.DateTime.Now.Hour.ToString();
-						string low=System.DateTime.Now.Minute.ToString();
-						string ale=System.DateTime.Now.Second.ToString();
-						skyfile.Write(cer+"\t"+low+"\t"+ale+"\t"+azeli.ToString()+"\t"+eleli.ToString()+"\t"+power.ToString()+"\t"+arrived+"\r\n");
+						string hour=System.DateTime.Now.Hour.ToString();
+						string minute=System.DateTime.Now.Minute.ToString();
+						string second=System.DateTime.Now.Second.ToString();
+						skyfile.Write(hour+"\t"+minute+"\t"+second+"\t"+azeli.ToString()+"\t"+eleli.ToString()+"\t"+power.ToString()+"\t"+arrived+"\r\n");
 						
 						azeli=azi;
 						eleli=eli;
