@@ -328,13 +328,13 @@ public partial class Form1 : Form {
                 byte_03 = ((char)(48 + az_digit_3));
                 byte_04 = ((char)(48 + az_digit_4));
 
-                char byte_057;
-                char byte_086;
+                char byte_07;
+                char byte_08;
                 char byte_09;
                 char byte_10;
 
-                byte_057 = ((char)(48 + el_digit_1));
-                byte_086 = ((char)(48 + el_digit_2));
+                byte_07 = ((char)(48 + el_digit_1));
+                byte_08 = ((char)(48 + el_digit_2));
                 byte_09 = ((char)(48 + el_digit_3));
                 byte_10 = ((char)(48 + el_digit_4));
 
@@ -356,8 +356,8 @@ public partial class Form1 : Form {
                         byte_04.ToString() +
                         byte_05.ToString() +
 
-                        byte_057.ToString() +
-                        byte_086.ToString() +
+                        byte_07.ToString() +
+                        byte_08.ToString() +
                         byte_09.ToString() +
                         byte_10.ToString() +
                         byte_06.ToString() +
@@ -528,7 +528,7 @@ public partial class Form1 : Form {
 				char byte_06 = (char)(1);
 				char byte_11 = (char)(15);
 				char byte_12 =' ';
-				string s_read_position=byte_00.ToString()+
+				string s_stop=byte_00.ToString()+
 					byte_01.ToString()+
 					byte_02.ToString()+
 					byte_03.ToString()+
@@ -545,7 +545,7 @@ public partial class Form1 : Form {
 				// command.
 				port.ReadExisting();
 				System.Threading.Thread.Sleep(100);
-				SendData("Text",s_read_position);
+				SendData("Text",s_stop);
 				int n = port.BytesToRead;
 				
 				print_message("Controller bytes to read "+n.ToString());
@@ -588,15 +588,14 @@ public partial class Form1 : Form {
 		}
         public System.Threading.Thread forThread1()
         {
-            System.Threading.Thread word_to_dat1 = new Thread(for_thread);
-            return word_to_dat1;
+            System.Threading.Thread common_window_thread = new Thread(for_thread);
+            return common_window_thread;
         }
         private void for_thread()
         {
             
 			System.IO.StreamWriter sw1=new System.IO.StreamWriter("common_window.txt");
 			int passno=0;
-			double pp=3.141592653589793;
 			MyApplication.MaidenheadLocator.LatLong latlon_a=new MyApplication.MaidenheadLocator.LatLong();
             MyApplication.MaidenheadLocator.LatLong latlon_b = new MyApplication.MaidenheadLocator.LatLong();
 
@@ -624,16 +623,16 @@ public partial class Form1 : Form {
             sw1.WriteLine("Start Time:" + dt1.ToString());
             sw1.WriteLine("Stop Time:" + dt2.ToString());
 
-			double second_part=System.Convert.ToInt16(dt1.Second);
-			double minute_part=System.Convert.ToInt16(dt1.Minute);
-			double hour_part=System.Convert.ToInt16(dt1.Hour);
-            double day_part = System.Convert.ToInt16(dt1.Day);
-            double month_part = System.Convert.ToInt16(dt1.Month);
-            double year_part = System.Convert.ToInt16(dt1.Year);
+			double second_part=dt1.Second;
+			double minute_part=dt1.Minute;
+			double hour_part=dt1.Hour;
+            double day_part = dt1.Day;
+            double month_part = dt1.Month;
+            double year_part = dt1.Year;
 
-			ISat.ObsLat=System.Convert.ToDouble(latlon_a.Lat);
-			ISat.ObsLon=System.Convert.ToDouble(latlon_a.Long);
-			ISat.ObsHeight=System.Convert.ToDouble(0);
+			ISat.ObsLat=latlon_a.Lat;
+			ISat.ObsLon=latlon_a.Long;
+			ISat.ObsHeight=0;
 			double starttime = ISat.DateTimeToJT(dt1.ToOADate());
 			double stoptime=ISat.DateTimeToJT(dt2.ToOADate());
 
@@ -678,22 +677,22 @@ public partial class Form1 : Form {
                 {
 					// ISat holds a single observer, so station A's position has to be set again
 					// before every station A check, and the same for B.
-					ISat.ObsLat=System.Convert.ToDouble(latlon_a.Lat);
-					ISat.ObsLon=System.Convert.ToDouble(latlon_a.Long);
+					ISat.ObsLat=latlon_a.Lat;
+					ISat.ObsLon=latlon_a.Long;
                     bool vis = ISat.IsVisible(satname, t, 0.5, ref sunlit, ref aos_az, ref lat, ref range, ref raa, ref dec, ref lon, ref x, ref aux);
                     // Results come in radians. Multiplying by 360/(2*pi) gives degrees.
-                    double rad_az = 360.0*lat / (2.0 * pp);
-                    double rad_dec = 360.0*lon / (2.0 * pp);
-                    double az_aos = Math.Round(360.0*aos_az / (2.0 * pp), 2);
-                    double el_aos = Math.Round(360.0*range / (2.0 * pp), 2);
+                    double rad_az = 360.0*lat / (2.0 * Math.PI);
+                    double rad_dec = 360.0*lon / (2.0 * Math.PI);
+                    double az_aos = Math.Round(360.0*aos_az / (2.0 * Math.PI), 2);
+                    double el_aos = Math.Round(360.0*range / (2.0 * Math.PI), 2);
 
-					ISat.ObsLat=System.Convert.ToDouble(latlon_b.Lat);
-					ISat.ObsLon=System.Convert.ToDouble(latlon_b.Long);
+					ISat.ObsLat=latlon_b.Lat;
+					ISat.ObsLon=latlon_b.Long;
                     bool vis2 = ISat.IsVisible(satname, t, 0.5, ref sunlit2, ref aos_az2, ref lat2, ref range2, ref raa2, ref dec2, ref lon2, ref x2, ref aux2);
-                    double rad_az2 = 360.0*lat2 / (2.0 * pp);
-                    double rad_dec2 = 360.0*lon2 / (2.0 * pp);
-                    double az_aos2 = Math.Round(360.0*aos_az2 / (2.0 * pp), 2);
-                    double el_aos2 = Math.Round(360.0*range2 / (2.0 * pp), 2);
+                    double rad_az2 = 360.0*lat2 / (2.0 * Math.PI);
+                    double rad_dec2 = 360.0*lon2 / (2.0 * Math.PI);
+                    double az_aos2 = Math.Round(360.0*aos_az2 / (2.0 * Math.PI), 2);
+                    double el_aos2 = Math.Round(360.0*range2 / (2.0 * Math.PI), 2);
 					
 					if  (vis && vis2) {
 						passno++;
@@ -703,14 +702,14 @@ public partial class Form1 : Form {
 						double window_start=t;
 						bool pass_end_found=false;
 
-                        // Despite its name, days here counts whole seconds since the start, and it
+                        // elapsed_secs counts whole seconds since the start, and it
                         // is then split up. For example 3725 s gives 1 h, 2 min and 5 s.
-                        double days = Math.Round((t - starttime) * 86400.0, 0);
-                        double hours = days / 3600.0;
+                        double elapsed_secs = Math.Round((t - starttime) * 86400.0, 0);
+                        double hours = elapsed_secs / 3600.0;
                         double hours_flo = Math.Floor(hours);
                         double mins = (hours - hours_flo) * 60.0;
                         double mins_flo = Math.Floor(mins);
-                        days = Math.Round(days - hours_flo * 3600.0 - mins_flo * 60.0, 0);
+                        elapsed_secs = Math.Round(elapsed_secs - hours_flo * 3600.0 - mins_flo * 60.0, 0);
 
                         // calculate UTC date and time at common window start
 
@@ -724,7 +723,7 @@ public partial class Form1 : Form {
 						double mins_carry=0;
 						// Carries go from seconds to minutes, minutes to hours and hours to days,
 						// all added to the start time's fields.
-						second_part_new=second_part+days;
+						second_part_new=second_part+elapsed_secs;
 						if (second_part_new>=60) {
 							mins_carry=Math.Floor(second_part_new/60.0);
 							second_part_new-=mins_carry*60;
@@ -767,7 +766,7 @@ public partial class Form1 : Form {
 
 						if (!found_preliminary) {
 						scan_results+="\r\nPASS "+passno.ToString();
-						scan_results+="\r\nVisible in "+hours_flo.ToString()+" hours "+mins_flo.ToString()+" mins "+Math.Round(days,0).ToString()+" seconds from Start time";
+						scan_results+="\r\nVisible in "+hours_flo.ToString()+" hours "+mins_flo.ToString()+" mins "+Math.Round(elapsed_secs,0).ToString()+" seconds from Start time";
 						found_preliminary=true;}
 
                         
@@ -779,17 +778,17 @@ public partial class Form1 : Form {
                         while ((vis && vis2) && (t < stoptime))
 
                         {
-							ISat.ObsLat=System.Convert.ToDouble(latlon_a.Lat);
-							ISat.ObsLon=System.Convert.ToDouble(latlon_a.Long);
+							ISat.ObsLat=latlon_a.Lat;
+							ISat.ObsLon=latlon_a.Long;
 
 							vis = ISat.IsVisible(satname, t, 0.01, ref sunlit, ref aos_az, ref lat, ref range, ref raa, ref dec, ref lon, ref x, ref aux);
-                             rad_az = 360.0*lat / (2.0 * pp);
-                             rad_dec = 360.0*lon / (2.0 * pp);
-                             az_aos = Math.Round(360.0*aos_az / (2.0 * pp), 1);
-                             el_aos = Math.Round(360.0*range / (2.0 * pp), 1);
+                             rad_az = 360.0*lat / (2.0 * Math.PI);
+                             rad_dec = 360.0*lon / (2.0 * Math.PI);
+                             az_aos = Math.Round(360.0*aos_az / (2.0 * Math.PI), 1);
+                             el_aos = Math.Round(360.0*range / (2.0 * Math.PI), 1);
 
-							ISat.ObsLat=System.Convert.ToDouble(latlon_b.Lat);
-							ISat.ObsLon=System.Convert.ToDouble(latlon_b.Long);
+							ISat.ObsLat=latlon_b.Lat;
+							ISat.ObsLon=latlon_b.Long;
 
 							vis2 = ISat.IsVisible(satname, t, 0.01, ref sunlit2, ref aos_az2, ref lat2, ref range2, ref raa2, ref dec2, ref lon2, ref x2, ref aux2);
 							t = t + step;
@@ -798,14 +797,14 @@ public partial class Form1 : Form {
 
 						if (common_window_startfound && !(vis && vis2)) {
 						double d1=t-step;
-						// 0.69444066E-3 days is one minute, so secs holds minutes, as the printed
+						// 0.69444066E-3 days is one minute, so duration_mins holds minutes, as the printed
 						// text says.
-						double secs=(d1-window_start)/0.69444066E-3;
+						double duration_mins=(d1-window_start)/0.69444066E-3;
 						pass_end_found=true;
 
-							if (secs > 0)
+							if (duration_mins > 0)
 							{
-								scan_results += "Pass " + passno.ToString() + " duration " + Math.Round(secs, 1).ToString() + " minutes\r\n\r\n";
+								scan_results += "Pass " + passno.ToString() + " duration " + Math.Round(duration_mins, 1).ToString() + " minutes\r\n\r\n";
 							}
 						}
 
@@ -860,8 +859,8 @@ public partial class Form1 : Form {
             {
                 // The scan runs on its own thread, so the form stays responsive for the minutes it
                 // may take.
-                System.Threading.Thread aaa = new Thread(for_thread);
-                aaa.Start();
+                System.Threading.Thread scan_thread = new Thread(for_thread);
+                scan_thread.Start();
             }
             catch
             {

@@ -27,7 +27,7 @@ namespace demo_form
             // This runs on a worker thread, so the UI thread reads the boxes and sets timer3 for it.
             ISat.ObsLat = System.Convert.ToDouble(Invoke(new Func<string>(() => this.textBox28.Text.Trim())));
             ISat.ObsLon = System.Convert.ToDouble(Invoke(new Func<string>(() => this.textBox29.Text.Trim())));
-            ISat.ObsHeight = System.Convert.ToDouble(0);
+            ISat.ObsHeight = 0;
 
             // mytime is passed to ISat as an OLE Automation date, and the sun position is computed
             // for that instant rather than for the current clock time.
@@ -39,14 +39,13 @@ namespace demo_form
             double sat_azi = 200;
             double sat_ele = 20;
 
-            double M_PI = 3.14159265358979323846;      /* pi */
             ISat.IsVisible(satname, update_mjd, 0.01, ref susv, ref FAZ, ref FELV,
                          ref GslantRng, ref DecAsc, ref SAZ, ref SELV, ref SER, ref FAR);
             // The ISat call returns azimuth and elevation in radians, and these lines convert them
             // to degrees. For example, FAZ = π gives 180 and FELV = π/6 gives 30. The values are
             // then rounded to 0.01 degree before being shown and sent to gotoazel.
-            sat_azi = 360 * (FAZ / (2 * M_PI));
-            sat_ele = 360 * (FELV / (2 * M_PI));
+            sat_azi = 360 * (FAZ / (2 * Math.PI));
+            sat_ele = 360 * (FELV / (2 * Math.PI));
             sat_azi = Math.Round(sat_azi, 2);
             sat_ele = Math.Round(sat_ele, 2);
             MessageBox.Show("SUN:" + sat_azi.ToString() + " " + sat_ele.ToString());
@@ -464,8 +463,8 @@ namespace demo_form
 
                 myVariables.waveIn.DataAvailable -= new EventHandler<WaveInEventArgs>(this.waveIn_DataAvailable);
                 myVariables.waveIn.DataAvailable += new EventHandler<WaveInEventArgs>(this.waveIn_DataAvailable);
-                int sampleRate = (int)11025;
-                int channels = (int)1;
+                int sampleRate = 11025;
+                int channels = 1;
                 // 11025 Hz mono 16-bit is the format that waveIn_DataAvailable decodes, and it is
                 // the rate assumed in FRAME_SLEEP.
                 myVariables.waveIn.WaveFormat = new WaveFormat(sampleRate, channels);
@@ -518,14 +517,14 @@ namespace demo_form
         private void button101_Click(object sender, EventArgs e)
         {
             double offset = 1296; // MHz
-            double offsetkhz = (Convert.ToDouble(this.textBox74.Text)/1000);
+            double offset_mhz = (Convert.ToDouble(this.textBox74.Text)/1000);
             double freqmhz = Convert.ToDouble(this.textBox6.Text);
             // The offset is entered in kHz and converted to MHz before subtracting it. For
             // example, 1296.100 minus 1500 kHz gives 1294.6. The 1296 set above is always
             // overwritten.
-            offset = freqmhz - (offsetkhz);
+            offset = freqmhz - (offset_mhz);
             this.textBox79.Text = offset.ToString();
-            print_message(offsetkhz.ToString());
+            print_message(offset_mhz.ToString());
 
         }
         #endregion
