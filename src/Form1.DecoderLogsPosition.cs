@@ -270,9 +270,9 @@ namespace demo_form
 		// The DX range rate goes to latt2, so latt keeps the home one for calculate_doppler.
 		ISat.IsVisible(satname, mjd, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt2, ref lonn, ref phase);
 		
-		// Radians to degrees. The 2/2 factor cancels out.
-		azimuth=((2*(alpha2))/(2))*(360/(2*Math.PI));
-		elevation=((2*(delta2))/(2))*(360/(2*Math.PI));
+		// Radians to degrees.
+		azimuth=alpha2*(360/(2*Math.PI));
+		elevation=delta2*(360/(2*Math.PI));
 	    }catch{
 	    	print_message("some error");
 	    }
@@ -329,8 +329,8 @@ namespace demo_form
 		ISat.IsVisible(satname, mjd1, 1.0 / 100  , ref visible, ref alpha2, ref delta2, ref alpha21, ref delta21, ref r2,ref latt, ref lonn, ref phase);
 		
 		
-		azimuth=((2*(alpha2))/(2))*(360/(2*Math.PI));
-		elevation=((2*(delta2))/(2))*(360/(2*Math.PI));
+		azimuth=alpha2*(360/(2*Math.PI));
+		elevation=delta2*(360/(2*Math.PI));
 		azimuth=Math.Round(azimuth,2);
 		elevation=Math.Round(elevation,2);
 		
@@ -407,9 +407,9 @@ namespace demo_form
 	    }catch{
 	    }
 		}
-        double brnglat=latlon1.Lat; double brnglon=latlon1.Long;
+        double dx_lat=latlon1.Lat; double dx_lon=latlon1.Long;
 		
-        cp=MoonDop(year,month,day,UT,brnglon,brnglat);
+        cp=MoonDop(year,month,day,UT,dx_lon,dx_lat);
         double dx_rdot=cp[8];double dx_range=cp[10];double dx_az=cp[4];double dx_el=cp[5];
 		
         // Doppler = -range rate × f / c, with c in km/s. For example a range rate of 0.5 km/s at
@@ -641,9 +641,9 @@ namespace demo_form
         
         geo2=toxyz(Ra2/r2d,Delta2/r2d,R3);
         
-        double HA=h2*twopi1/24.0;
+        double lst_rad=h2*twopi1/24.0;
         double[] topo=new double[6];
-        topo=toxyz(HA,lat_geo,dist_geo);
+        topo=toxyz(lst_rad,lat_geo,dist_geo);
         
         // Earth's rotation rate per sidereal second, 86164.09 s. The station's velocity is
         // perpendicular to its position in the equatorial plane.
@@ -877,15 +877,11 @@ namespace demo_form
 		/// makes a motion time measured across one negative.
 		/// </summary>
 		private double TimeNowInSeconds(){
-			string sday =System.DateTime.Now.Day.ToString();
-			string shr = System.DateTime.Now.Hour.ToString();
-			string smn = System.DateTime.Now.Minute.ToString();
-			string ssec = System.DateTime.Now.Second.ToString();
-			double ddd=Convert.ToDouble(sday);
-			double hrss=Convert.ToDouble(shr);
-			double minn=Convert.ToDouble(smn);
-			double sec=Convert.ToDouble(ssec);
-			double tnow=sec+minn*60+hrss*60*60+ddd*60*60*24;
+			double day=System.DateTime.Now.Day;
+			double hour=System.DateTime.Now.Hour;
+			double minute=System.DateTime.Now.Minute;
+			double second=System.DateTime.Now.Second;
+			double tnow=second+minute*60+hour*60*60+day*60*60*24;
 			return tnow;
 		}
 		

@@ -68,9 +68,8 @@ public partial class Form1 : Form {
 				string sorig="";
 				sorig=portGPS.ReadExisting();
 				string[] sorigsplit=sorig.Split(new char[]{'\n'});
-				foreach (string sfor in sorigsplit)
+				foreach (string sreal in sorigsplit)
 				{
-				string sreal=sfor;
 				
                
                 string hhh = System.DateTime.Now.Hour.ToString();

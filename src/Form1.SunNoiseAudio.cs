@@ -516,14 +516,14 @@ namespace demo_form
         }
         private void button101_Click(object sender, EventArgs e)
         {
-            double offset = 1296; // MHz
+            double freq_corrected = 1296; // MHz
             double offset_mhz = (Convert.ToDouble(this.textBox74.Text)/1000);
             double freqmhz = Convert.ToDouble(this.textBox6.Text);
             // The offset is entered in kHz and converted to MHz before subtracting it. For
             // example, 1296.100 minus 1500 kHz gives 1294.6. The 1296 set above is always
             // overwritten.
-            offset = freqmhz - (offset_mhz);
-            this.textBox79.Text = offset.ToString();
+            freq_corrected = freqmhz - (offset_mhz);
+            this.textBox79.Text = freq_corrected.ToString();
             print_message(offset_mhz.ToString());
 
         }

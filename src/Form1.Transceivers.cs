@@ -473,7 +473,6 @@ namespace demo_form
                 double DOPPLER = (Convert.ToDouble(textBox65.Text) - load_LOideal / 1000.0E0);
                 textBox79.Text = DOPPLER.ToString(); //send to pwm timer for actual tuning
 
-                double RX_RX = 0; //0 means off
             }
             catch
             {
@@ -554,7 +553,6 @@ namespace demo_form
                     textBox93.Text = CORR1.ToString();
 
                     //set TXIF frequency
-                    int manual_on = 1;
 
                     {
                         //Tx uses Hz
@@ -772,7 +770,7 @@ namespace demo_form
             textBox101.Text = tokens[1];
             // textBox102 is cleared when the target changes.
             textBox102.Text = "";
-            //textBox101 is used by taskU1 or taskU2 - if we change station
+            //textBox101 is locator B of the common window scan - if we change station
             //from an existing list of targets, we replace the transmitted grid with the right one
             obj_position();
         }
